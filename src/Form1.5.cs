@@ -1,0 +1,935 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+using System.Drawing;
+using System.Linq;
+using System.Text;
+using System.Collections.Specialized;
+using ImageMagick;
+
+namespace Image_to_WebP_and_AVIF_Converter
+{
+    public partial class Form1
+    {
+        //---- Clear file list ----
+        private void toolStripButton7_Click(object sender, EventArgs e)
+        {
+            // Each message key is looked up in Class1.Message and the text at the same index in
+            // Class1.Msg_String is used. When the key is not found, the built-in English text is
+            // used instead. Every lookup in this file follows this pattern.
+            var s = Array.IndexOf(Class1.Message, "Msg32");
+            string m7;
+            if (s != -1)
+            {
+                m7 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m7 = "Number of selections for deletion :";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg33");
+            string m8;
+            if (s != -1)
+            {
+                m8 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m8 = "Confirm list clear";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg34");
+            string m9;
+            if (s != -1)
+            {
+                m9= Class1.Msg_String[s];
+            }
+            else
+            {
+                m9 = "Confirm list clear";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg35");
+            string m10;
+            if (s != -1)
+            {
+                m10 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m10 = "All items have been cleared from the conversion list.";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg36");
+            string m11;
+            if (s != -1)
+            {
+                m11 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m11 = "Do you want to clear the input/output error log?";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg37");
+            string m12;
+            if (s != -1)
+            {
+                m12 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m12 = "Confirm error log clear";
+            }
+
+            // The prompt shows the number of rows that will be removed. The answer is compared
+            // only against No, so a Yes clears the list.
+            DialogResult result = MessageBox.Show(m9 + Environment.NewLine + Environment.NewLine + m7 + " " + dataGridView1.Rows.Count.ToString("0"), m8, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+            if (result == DialogResult.No)
+            {
+                //Do nothing (cancel)
+                return;
+            }
+
+            // The list is about to be emptied, so the controls that need rows or a selection are
+            // disabled here. The paste handler turns button2, toolStripButton7,
+            // toolStripMenuItem10 and toolStripMenuItem22 back on once rows exist again.
+            button2.Enabled = false;
+            toolStripButton4.Enabled = false;
+            toolStripButton7.Enabled = false;
+            toolStripButton8.Enabled = false;
+            toolStripMenuItem6.Enabled = false;
+            toolStripMenuItem7.Enabled = false;
+            toolStripMenuItem8.Enabled = false;
+            toolStripMenuItem10.Enabled = false;
+            toolStripMenuItem19.Enabled = false;
+            toolStripMenuItem20.Enabled = false;
+            toolStripMenuItem21.Enabled = false;
+            toolStripMenuItem22.Enabled = false;
+
+            // The preview is cleared along with the rows so that it never shows an image that is
+            // no longer in the list.
+            dataGridView1.Rows.Clear();
+            pictureBox12.Image = null;
+
+            s = Array.IndexOf(Class1.Message, "Msg1");
+            if (s != -1)
+            {
+                toolStripStatusLabel1.Text = Class1.Msg_String[s];
+            }
+            else
+            {
+                toolStripStatusLabel1.Text = "Add the image files you want to convert to the conversion target list.";
+            }
+
+            // If the log holds only its header text, there is nothing to clear, so the second
+            // prompt is skipped. This string must match the header written below and in
+            // toolStripButton10_Click, or the prompt will appear every time.
+            if (richTextBox1.Text == "** Image to WebP and AVIF Converter log **")
+            {
+                return;
+            }
+
+            // The log is cleared separately and only after confirmation, so the list can be
+            // emptied while the error messages are kept.
+            result = MessageBox.Show(m10 + Environment.NewLine + Environment.NewLine + m11, m12, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+            if (result == DialogResult.No)
+            {
+                return;
+            }
+
+            richTextBox1.Text = "** Image to WebP and AVIF Converter log **";
+        }
+
+        //---- Cancel file selection ----
+        private void toolStripButton8_Click(object sender, EventArgs e)
+        {
+            var s = Array.IndexOf(Class1.Message, "Msg38");
+            string m;
+            if (s != -1)
+            {
+                m = Class1.Msg_String[s];
+            }
+            else
+            {
+                m = "Do you want to deselect everything in the conversion list?";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg39");
+            string m2;
+            if (s != -1)
+            {
+                m2 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m2 = "Current number of selections :";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg40");
+            string m3;
+            if (s != -1)
+            {
+                m3 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m3 = "Confirm list selection cancellation";
+            }
+            // The count shown is the number of rows currently selected, not the total number of
+            // rows.
+            DialogResult result = MessageBox.Show(m + Environment.NewLine + Environment.NewLine + m2 + " " + dataGridView1.SelectedRows.Count.ToString("0"), m3, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+            if (result == DialogResult.No)
+            {
+                //Do nothing (cancel)
+                return;
+            }
+            // Selcnt is reset to match the cleared selection, in the same way that
+            // dataGridView1_CellClick recounts it. button2, toolStripMenuItem10 and
+            // toolStripMenuItem22 are left as they are, because the rows themselves remain.
+            Selcnt = 0;
+            dataGridView1.ClearSelection();
+            toolStripButton4.Enabled = false;
+            toolStripButton7.Enabled = false;
+            toolStripButton8.Enabled = false;
+            toolStripMenuItem6.Enabled = false;
+            toolStripMenuItem7.Enabled = false;
+            toolStripMenuItem8.Enabled = false;
+            toolStripMenuItem19.Enabled = false;
+            toolStripMenuItem20.Enabled = false;
+            toolStripMenuItem21.Enabled = false;
+        }
+
+        //---- Save log file ----
+        private void toolStripButton9_Click(object sender, EventArgs e)
+        {
+            var s = Array.IndexOf(Class1.Message, "Msg41");
+            string m6;
+            if (s != -1)
+            {
+                m6 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m6 = "Text files(*.txt)|*.txt|All files(*.*)|*.*";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg42");
+            string m7;
+            if (s != -1)
+            {
+                m7 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m7 = "Please select the destination file";
+            }
+            try
+            {
+                SaveFileDialog dialog = new SaveFileDialog();
+                // The default name is "DIC_Log" followed by a 14-digit local timestamp from year
+                // down to seconds. Saves made in different seconds therefore get different names.
+                dialog.FileName = "DIC_Log" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".txt";
+                dialog.Filter = m6;
+                dialog.FilterIndex = 1;
+                // The starting folder is chosen in three steps. The application's local data
+                // folder is tried first, then the MyComputer special folder. A LogPath entry in
+                // the settings file overrides both, but only when the folder it names still
+                // exists.
+                if (Directory.Exists(Class1.LocalAppData))
+                {
+                    dialog.InitialDirectory = Class1.LocalAppData;
+                }
+                else if (Directory.Exists(Environment.GetFolderPath(Environment.SpecialFolder.MyComputer)))
+                {
+                    dialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyComputer);
+                }
+                if (File.Exists(Class1.Application_Data_Path + "\\" + Class1.IWAconvini))
+                {
+                    StreamReader sr2 = new StreamReader(Class1.Application_Data_Path + "\\" + Class1.IWAconvini, Encoding.GetEncoding("UTF-8"));
+                    // The settings file holds "key,value" lines. Only the first LogPath line is
+                    // read, because the loop stops at it even when its folder is missing.
+                    while (sr2.Peek() > -1)
+                    {
+                        string[] stArray = sr2.ReadLine().Split(',');
+                        if (stArray[0] == "LogPath")
+                        {
+                            if (Directory.Exists(stArray[1]))
+                            {
+                                dialog.InitialDirectory = stArray[1];
+                            }
+                            break;
+                        }
+                    }
+                    sr2.Close();
+                }
+                dialog.Title = m7;
+                // RestoreDirectory keeps the dialog from leaving the process's current directory
+                // changed.
+                dialog.RestoreDirectory = true;
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    // The log is written as plain text, without RTF formatting.
+                    richTextBox1.SaveFile(dialog.FileName, RichTextBoxStreamType.PlainText);
+                    if (File.Exists(Class1.Application_Data_Path + "\\" + Class1.IWAconvini))
+                    {
+                        string fname1 = Class1.Application_Data_Path + "\\" + Class1.IWAconvini;
+                        Encoding sjisEnc1 = Encoding.GetEncoding("UTF-8");
+                        // All lines are read into memory before the writer is opened. The writer
+                        // opens with append set to false, which truncates the file, so reading
+                        // afterwards would find it empty.
+                        string[] readAllLines = File.ReadAllLines(fname1, sjisEnc1);
+                        StreamWriter sr2 = new StreamWriter(Class1.Application_Data_Path + "\\" + Class1.IWAconvini, false, Encoding.GetEncoding("UTF-8"));
+                        bool flag = false;
+                        // Every line is copied back in its original order, except LogPath lines,
+                        // which are replaced with the folder of the file just saved. If no LogPath
+                        // line was found, one is appended at the end.
+                        foreach (string str in readAllLines)
+                        {
+                            string[] stArray = str.Split(',');
+                            if (stArray[0] == "LogPath")
+                            {
+                                sr2.WriteLine("LogPath," + Path.GetDirectoryName(dialog.FileName));
+                                flag = true;
+                            }
+                            else
+                            {
+                                sr2.WriteLine(str);
+                            }
+                        }
+                        if (!flag)
+                        {
+                            sr2.WriteLine("LogPath," + Path.GetDirectoryName(dialog.FileName));
+                        }
+                        sr2.Close();
+                        sr2.Close();
+                    }
+                    else
+                    {
+                        // When no settings file exists yet, one is created that holds only the
+                        // LogPath line.
+                        StreamWriter sw2 = new StreamWriter(Class1.Application_Data_Path + "\\" + Class1.IWAconvini, false, Encoding.GetEncoding("UTF-8"));
+                        sw2.Write("LogPath," + Path.GetDirectoryName(dialog.FileName));
+                        sw2.Close();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                s = Array.IndexOf(Class1.Message, "Msg19");
+                if (s != -1)
+                {
+                    MessageBox.Show(ex.Message, Class1.Msg_String[s]);
+                }
+                else
+                {
+                    MessageBox.Show(ex.Message, "Error");
+                }
+            }
+        }
+
+        //---- Clear error log ----
+        private void toolStripButton10_Click(object sender, EventArgs e)
+        {
+            var s = Array.IndexOf(Class1.Message, "Msg36");
+            string m11;
+            if (s != -1)
+            {
+                m11 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m11 = "Do you want to clear the input/output error log?";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg37");
+            string m12;
+            if (s != -1)
+            {
+                m12 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m12 = "Confirm error log clear";
+            }
+
+            var result = MessageBox.Show(m11, m12, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+            if (result == DialogResult.No)
+            {
+                return;
+            }
+
+            richTextBox1.Text = "** Image to WebP and AVIF Converter log **";
+        }
+
+        //---- Copy to clipboard (log) ----
+        private void toolStripButton11_Click(object sender, EventArgs e)
+        {
+            var s = Array.IndexOf(Class1.Message, "Msg43");
+            string m13;
+            if (s != -1)
+            {
+                m13 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m13 = "Copied log information to clipboard.";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg44");
+            string m14;
+            if (s != -1)
+            {
+                m14 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m14 = "Copy to clipboard";
+            }
+
+            // The text is copied exactly as shown, header line included.
+            Clipboard.SetText(richTextBox1.Text);
+            MessageBox.Show(m13, m14, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        //---- Get file size ----
+        private void toolStripMenuItem12_Click(object sender, EventArgs e)
+        {
+            //Call filesize dialog
+            Form2 filesize = new Form2();
+            // A form shown with ShowDialog is hidden, not disposed, when it closes, so it is
+            // disposed here explicitly.
+            filesize.ShowDialog(this);
+            filesize.Dispose();
+        }
+
+        //---- Copy image to folder ----
+        private void toolStripMenuItem13_Click(object sender, EventArgs e)
+        {
+            //Call export dialog
+            Form3 copyfile = new Form3();
+            copyfile.ShowDialog(this);
+            copyfile.Dispose();
+        }
+
+        //---- Optimizing WebP image files ----
+        private void toolStripMenuItem15_Click(object sender, EventArgs e)
+        {
+            //Call Optimizing WebP image files
+            Form4 webppar = new Form4();
+            // This tool window is modeless, so the main form stays usable while it is open.
+            // Closing a form shown with Show disposes it.
+            webppar.Show();
+        }
+
+        //---- Optimizing AVIF image files ----
+        private void toolStripMenuItem16_Click(object sender, EventArgs e)
+        {
+            //Call Optimizing AVIF image files
+            Form5 avifpar = new Form5();
+            avifpar.Show();
+        }
+
+        //---- Wildcard Name Change ----
+        private void toolStripMenuItem26_Click(object sender, EventArgs e)
+        {
+            //Call Wildcard Name Change
+            Form7 wildcardrename = new Form7();
+            wildcardrename.Show();
+        }
+
+        //---- Paste from clipboard ----
+        private void toolStripMenuItem27_Click(object sender, EventArgs e)
+        {
+            var s = Array.IndexOf(Class1.Message, "Msg22");
+            string m5;
+            if (s != -1)
+            {
+                m5 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m5 = "Loading file...";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg23");
+            string m6;
+            if (s != -1)
+            {
+                m6 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m6 = "Type :";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg24");
+            string m7;
+            if (s != -1)
+            {
+                m7 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m7 = "Creation :";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg25");
+            string m8;
+            if (s != -1)
+            {
+                m8 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m8 = "Update :";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg26");
+            string m9;
+            if (s != -1)
+            {
+                m9 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m9 = "File size :";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg27");
+            string m10;
+            if (s != -1)
+            {
+                m10 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m10 = "Image size :";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg28");
+            string m11;
+            if (s != -1)
+            {
+                m11 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m11 = "An error occurred while loading :";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg84");
+            string m89;
+            if (s != -1)
+            {
+                m89 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m89 = "Loading was skipped because the same file exists in the conversion target list.";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg91");
+            string m90;
+            if (s != -1)
+            {
+                m90 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m90 = "Loading was skipped because the input file format is not supported.";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg101");
+            string m91;
+            if (s != -1)
+            {
+                m91 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m91 = "Color space:";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg102");
+            string m92;
+            if (s != -1)
+            {
+                m92 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m92 = "Resolution:";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg103");
+            string m93;
+            if (s != -1)
+            {
+                m93 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m93 = "Image Quality:";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg104");
+            string m94;
+            if (s != -1)
+            {
+                m94 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m94 = "Color Depth：";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg105");
+            string m95;
+            if (s != -1)
+            {
+                m95 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m95 = "Color Type：";
+            }
+            try
+            {
+                //If a file list is stored in the clipboard
+                if (Clipboard.ContainsFileDropList() == true)
+                {
+                    // The wait cursor is switched back to Default after the loop. If an exception
+                    // escapes to the outer catch, that reset is skipped.
+                    Cursor.Current = Cursors.WaitCursor;
+
+                    int percentage = 0;
+                    int kaunto = 0;
+
+                    StringCollection filelist = Clipboard.GetFileDropList();
+                    foreach (string fileName in filelist)
+                    {
+                        kaunto += 1;
+
+                        FileInfo finfo = new FileInfo(fileName);
+
+                        //Additional display in text box
+                        if (Class1.ImageExtensions.Contains(Path.GetExtension(fileName).ToUpperInvariant()) == true)
+                        {
+                            toolStripStatusLabel1.Text = m5 + " " + finfo.Name + "..." + kaunto.ToString("0") + " / " + filelist.Count.ToString("0");
+                            //Progress bar operation
+                            percentage = kaunto * 100 / filelist.Count;
+                            toolStripProgressBar1.Value = percentage;
+                            //Redrawing status strips
+                            statusStrip1.Refresh();
+                            statusStrip1.Refresh();
+
+                            //Skip if the same file exists (by simple lambda or delegate method)
+                            DataGridViewRow sameRow = dataGridView1.Rows.Cast<DataGridViewRow>().ToList().Find(row => Convert.ToString(row.Cells[4].Value) == fileName);
+                            //Get forced index value if there is no same file
+                            int iout = sameRow == null ? 0 : sameRow.Index;
+
+                            if (sameRow == null)
+                            {
+                                // Added from try-catch as a countermeasure against input files being opened
+                                try
+                                {
+                                    //Add the item first
+                                    dataGridView1.Rows.Add();
+
+                                    using (MagickImage iimg = new MagickImage(fileName))
+                                    {
+                                        //Auto-rotate image
+                                        iimg.AutoOrient();
+
+                                        string mt11;
+                                        string mt12;
+                                        string mt13;
+                                        string mt14;
+                                        string mt15;
+                                        string mt16;
+                                        string mt17;
+                                        string mt18;
+
+                                        // The source properties are captured first, before Quality
+                                        // is overwritten and the image is shrunk. The details
+                                        // shown therefore describe the original file, not the
+                                        // thumbnail.
+                                        mt11 = iimg.Format.ToString();
+                                        mt12 = iimg.Width.ToString();
+                                        mt13 = iimg.Height.ToString();
+                                        mt14 = iimg.ColorSpace.ToString();
+                                        mt15 = iimg.Depth.ToString();
+                                        mt16 = iimg.Density.ToString();
+                                        mt17 = iimg.ColorType.ToString();
+                                        mt18 = iimg.Quality.ToString();
+
+                                        iimg.Quality = 70;
+                                        // A width of 0 keeps the aspect ratio while fitting the
+                                        // thumbnail to the row height. For example, a 4000 x 3000
+                                        // image with a row height of 60 becomes 80 x 60.
+                                        iimg.Thumbnail(0, (uint)dataGridView1.RowTemplate.Height);
+                                        Bitmap bitmap = iimg.ToBitmap();
+                                        // Rows.Count - 1 refers to the row added above, because
+                                        // nothing else adds rows during this loop.
+                                        dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[0].Value = bitmap;
+                                        string OutputFileName;
+                                        // Names longer than 20 characters are shortened for
+                                        // display. For example, a 30-character name becomes its
+                                        // first 20 characters, then "...", then the extension. The
+                                        // full path is kept in column 4.
+                                        if (finfo.Name.Length > 20)
+                                        {
+                                            OutputFileName = finfo.Name.Substring(0, 20) + "..." + Path.GetExtension(finfo.Name);
+                                        }
+                                        else
+                                        {
+                                            OutputFileName = finfo.Name;
+                                        }
+                                        dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[1].Value = OutputFileName + Environment.NewLine + m6 + " " + iimg.Format.ToString();
+                                        dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[2].Value = m7 + " " + string.Format("{0:yyyy/MM/dd HH:mm:ss}", finfo.CreationTime) + Environment.NewLine +
+                                            m8 + " " + string.Format("{0:yyyy/MM/dd HH:mm:ss}", finfo.LastWriteTime) + Environment.NewLine + m9 + " " + getFileSize(finfo.Length);
+                                        dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[3].Value = m10 + " " + mt12 + " x " + mt13 + Environment.NewLine +
+                                            m91 + " " + mt14 + "  " + m94 + mt15 + Environment.NewLine + m92 + " " + mt16 + Environment.NewLine + m95 + " " + mt17 + "  " + m93 + " " + mt18;
+                                        // Column 4 holds the full path. Duplicate detection and
+                                        // the preview in dataGridView1_SelectionChanged both read
+                                        // it.
+                                        dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[4].Value = fileName;
+                                        iimg.Dispose();
+                                    }
+                                }
+                                catch (ArgumentException ar)
+                                {
+                                    richTextBox1.Text = richTextBox1.Text + Environment.NewLine + fileName + " " + m11 + Environment.NewLine + ar.Message;
+                                    dataGridView1.Rows.RemoveAt(dataGridView1.Rows.Count - 1);
+                                }
+                                catch (OutOfMemoryException om)
+                                {
+                                    richTextBox1.Text = richTextBox1.Text + Environment.NewLine + fileName + " " + m11 + Environment.NewLine + om.Message;
+                                    dataGridView1.Rows.RemoveAt(dataGridView1.Rows.Count - 1);
+                                }
+                                catch (Exception ee)
+                                {
+                                    richTextBox1.Text = richTextBox1.Text + Environment.NewLine + fileName + " " + m11 + Environment.NewLine + ee.Message;
+                                    dataGridView1.Rows.RemoveAt(dataGridView1.Rows.Count - 1);
+                                }
+                            }
+                            else
+                            {
+                                // Skipped duplicates are logged by file name only. Failed and
+                                // unsupported files are logged by full path.
+                                richTextBox1.Text = richTextBox1.Text + Environment.NewLine + finfo.Name + " " + m89;
+                            }
+                        }
+                        else
+                        {
+                            richTextBox1.Text = richTextBox1.Text + Environment.NewLine + fileName + " " + m90;
+                        }
+                    }
+                }
+                // The clipboard is cleared and the paste item disabled even when the clipboard
+                // held no file list.
+                Clipboard.Clear();
+                toolStripMenuItem27.Enabled = false;
+                //Reset mouse cursor
+                Cursor.Current = Cursors.Default;
+                //Status strip area clear
+                toolStripProgressBar1.Value = 0;
+
+                // The list controls are enabled or disabled according to whether any rows remain
+                // after the paste.
+                if (dataGridView1.Rows.Count > 0)
+                {
+                    button2.Enabled = true;
+                    toolStripButton7.Enabled = true;
+                    toolStripMenuItem10.Enabled = true;
+                    toolStripMenuItem22.Enabled = true;
+                    dataGridView1.ClearSelection();
+                    // Setting FirstDisplayedScrollingRowIndex to 0 is valid only when rows exist,
+                    // which is why it sits inside this branch.
+                    dataGridView1.FirstDisplayedScrollingRowIndex = 0;
+                    s = Array.IndexOf(Class1.Message, "Msg29");
+                    if (s != -1)
+                    {
+                        toolStripStatusLabel1.Text = Class1.Msg_String[s] + " " + dataGridView1.Rows.Count.ToString("0");
+                    }
+                    else
+                    {
+                        toolStripStatusLabel1.Text = "Number of files to be converted : " + dataGridView1.Rows.Count.ToString("0");
+                    }
+                }
+                else
+                {
+                    button2.Enabled = false;
+                    toolStripButton7.Enabled = false;
+                    toolStripMenuItem10.Enabled = false;
+                    toolStripMenuItem22.Enabled = false;
+                    s = Array.IndexOf(Class1.Message, "Msg1");
+                    if (s != -1)
+                    {
+                        toolStripStatusLabel1.Text = Class1.Msg_String[s];
+                    }
+                    else
+                    {
+                        toolStripStatusLabel1.Text = "Add the image files you want to convert to the conversion target list.";
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                s = Array.IndexOf(Class1.Message, "Msg19");
+                if (s != -1)
+                {
+                    MessageBox.Show(ex.Message, Class1.Msg_String[s]);
+                }
+                else
+                {
+                    MessageBox.Show(ex.Message, "Error");
+                }
+            }
+        }
+
+        #region "datagridview1_CellClick"
+
+        //Do something when the contents of the list are clicked
+        private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            // Selcnt is recounted on every click, so it always equals the current number of
+            // selected rows.
+            if (dataGridView1.Rows.Count == 0)
+            {
+                return;
+            }
+            Selcnt = 0;
+            foreach (DataGridViewRow row in dataGridView1.SelectedRows)
+            {
+                Selcnt += 1;
+            }
+            if (Selcnt == 0)
+            {
+                // Grey out menu
+                toolStripButton4.Enabled = false;
+                toolStripButton7.Enabled = false;
+                toolStripButton8.Enabled = false;
+                toolStripMenuItem6.Enabled = false;
+                toolStripMenuItem7.Enabled = false;
+                toolStripMenuItem8.Enabled = false;
+                toolStripMenuItem19.Enabled = false;
+                toolStripMenuItem20.Enabled = false;
+                toolStripMenuItem21.Enabled = false;
+            }
+            else
+            {
+                // I will undo the graying
+                toolStripButton4.Enabled = true;
+                toolStripButton7.Enabled = true;
+                toolStripButton8.Enabled = true;
+                toolStripMenuItem6.Enabled = true;
+                toolStripMenuItem7.Enabled = true;
+                toolStripMenuItem8.Enabled = true;
+                toolStripMenuItem19.Enabled = true;
+                toolStripMenuItem20.Enabled = true;
+                toolStripMenuItem21.Enabled = true;
+            }
+        }
+        #endregion
+
+        #region "datagridview1_SelectionChanged"
+        private void dataGridView1_SelectionChanged(object sender, EventArgs e)
+        {
+            if (dataGridView1.Rows.Count == 0)
+            {
+                return;
+            }
+            // Click to select a row
+            if (dataGridView1.SelectedRows.Count == 0)
+            {
+                return;
+            }
+            // A row that was added but not yet filled has no path in column 4. Selection can
+            // change while such a row exists, so there is nothing to preview yet.
+            if (dataGridView1.SelectedRows[0].Cells[4].Value == null)
+            {
+                return;
+            }
+
+            var s = Array.IndexOf(Class1.Message, "Msg26");
+            string m07;
+            if (s != -1)
+            {
+                m07 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m07 = "File size :";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg27");
+            string m08;
+            if (s != -1)
+            {
+                m08 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m08 = "Image size :";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg61");
+            string m09;
+            if (s != -1)
+            {
+                m09 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m09 = "File name :";
+            }
+            s = Array.IndexOf(Class1.Message, "Msg106");
+            string m10;
+            if (s != -1)
+            {
+                m10 = Class1.Msg_String[s];
+            }
+            else
+            {
+                m10 = "Please wait a moment...";
+            }
+            try
+            {
+                //Get image specifications and display them in a list
+                FileInfo finfo = new FileInfo((string)dataGridView1.SelectedRows[0].Cells[4].Value);
+
+                MagickImage image = new MagickImage();
+                // Files whose extension appears in Class1.Photoshop_Document are opened with the
+                // ImageMagick "[0]" suffix, which reads only the first image in the file. All
+                // other files are read whole. The extension is upper-cased before the lookup.
+                s = Array.IndexOf(Class1.Photoshop_Document, Path.GetExtension((string)dataGridView1.SelectedRows[0].Cells[4].Value).ToUpper());
+                if (s == -1)
+                {
+                    image = new MagickImage((string)dataGridView1.SelectedRows[0].Cells[4].Value);
+                }
+                else
+                {
+                    image = new MagickImage(((string)dataGridView1.SelectedRows[0].Cells[4].Value) + "[0]");
+                }
+
+                //Auto-rotate image
+                image.AutoOrient();
+
+                // The image is resized to fit within the picture box while keeping its aspect
+                // ratio, so one side may end up smaller than the box.
+                image.Resize((uint)pictureBox12.Width, (uint)pictureBox12.Height);
+                pictureBox12.Image = image.ToBitmap();
+                pictureBox12.Refresh();
+                image.Dispose();
+            }
+            catch (Exception ex)
+            {
+                s = Array.IndexOf(Class1.Message, "Msg19");
+                if (s != -1)
+                {
+                    MessageBox.Show(ex.Message, Class1.Msg_String[s]);
+                }
+                else
+                {
+                    MessageBox.Show(ex.Message, "Error");
+                }
+            }
+        }
+        #endregion
+
+        #region "datagridview1_DragEnter"
+        private void dataGridView1_DragEnter(object sender, DragEventArgs e)
+        {
+            //Type of D&D data
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
+            {
+                //There are files
+                e.Effect = DragDropEffects.Copy;
+            }
+            else
+            {
+                //Other than the above
+                e.Effect = DragDropEffects.None;
+            }
+        }
+        #endregion
+    }
+}
