@@ -432,6 +432,19 @@ namespace Image_to_WebP_and_AVIF_Converter
         //---- Paste from clipboard ----
         private void toolStripMenuItem27_Click(object sender, EventArgs e)
         {
+            Add_Files(Clipboard.ContainsFileDropList() ? Clipboard.GetFileDropList() : new StringCollection());
+            // The clipboard is cleared and the paste item disabled even when the clipboard
+            // held no file list.
+            Clipboard.Clear();
+            toolStripMenuItem27.Enabled = false;
+        }
+
+        /// <summary>
+        /// Adds pasted or dropped files to the conversion list, skipping unsupported files and
+        /// files already listed, each with a log line.
+        /// </summary>
+        private void Add_Files(StringCollection filelist)
+        {
             var s = Array.IndexOf(Class1.Message, "Msg22");
             string m5;
             if (s != -1)
@@ -574,8 +587,7 @@ namespace Image_to_WebP_and_AVIF_Converter
             }
             try
             {
-                //If a file list is stored in the clipboard
-                if (Clipboard.ContainsFileDropList() == true)
+                if (filelist.Count > 0)
                 {
                     // The wait cursor is switched back to Default after the loop. If an exception
                     // escapes to the outer catch, that reset is skipped.
@@ -584,7 +596,6 @@ namespace Image_to_WebP_and_AVIF_Converter
                     int percentage = 0;
                     int kaunto = 0;
 
-                    StringCollection filelist = Clipboard.GetFileDropList();
                     foreach (string fileName in filelist)
                     {
                         kaunto += 1;
@@ -705,10 +716,6 @@ namespace Image_to_WebP_and_AVIF_Converter
                         }
                     }
                 }
-                // The clipboard is cleared and the paste item disabled even when the clipboard
-                // held no file list.
-                Clipboard.Clear();
-                toolStripMenuItem27.Enabled = false;
                 //Reset mouse cursor
                 Cursor.Current = Cursors.Default;
                 //Status strip area clear

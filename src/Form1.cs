@@ -21,6 +21,19 @@ namespace Image_to_WebP_and_AVIF_Converter
     //フォーム画面
     public partial class Form1 : Form
     {
+        //変換対象リストで選択している数
+        public int Selcnt = 0;
+
+        //System.Windows.Forms.Messageではなく言語ファイルのメッセージを指す
+        private static string[] Message => Class1.Message;
+
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
+        private string getFileSize(long fileSize) => Form9.getFileSize(fileSize);
+
         //読み込み時の処理
         private void Form1_Load(object sender, EventArgs e)
         {

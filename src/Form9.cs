@@ -135,9 +135,9 @@ namespace Image_to_WebP_and_AVIF_Converter
                     }
                     else
                     {
-                        // DriveInfo is given only "X:". The switch picks one imageList1 icon per
+                        // DriveInfo is given the root as it is ("X:\" here, "/" on Unix). The switch picks one imageList1 icon per
                         // DriveType, using the key order set in the designer.
-                        DriveInfo di = new DriveInfo(drive.Substring(0, 2));
+                        DriveInfo di = new DriveInfo(drive);
                         switch (di.DriveType)
                         {
                             case DriveType.Fixed:
@@ -1026,7 +1026,7 @@ namespace Image_to_WebP_and_AVIF_Converter
                     // its ImageIndex points at an appended thumbnail, it is not regenerated.
                     if (listView2.SelectedItems[0].ImageIndex < imageList3.Images.Count)
                     {
-                        using (IMagickImage<ushort> image2 = image.Clone())
+                        using (IMagickImage<byte> image2 = image.Clone())
                         {
                             int width;
                             int height;
@@ -1550,7 +1550,7 @@ namespace Image_to_WebP_and_AVIF_Converter
         /// exactly 1024 bytes shows as "1024 Byte". For example, 3,145,728 shows as "3 MB". KB
         /// values are rounded to whole numbers; MB and GB keep two decimals.
         /// </summary>
-        private string getFileSize(Int64 fileSize)
+        internal static string getFileSize(Int64 fileSize)
         {
             string result;
 
