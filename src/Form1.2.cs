@@ -77,9 +77,9 @@ namespace Image_to_WebP_and_AVIF_Converter
 
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
-            // Application.Exit closes the form, so Form1_FormClosed still runs and saves the
-            // settings.
-            Application.Exit();
+            // Closing the main window ends the program, and Form1_FormClosed runs and saves the
+            // settings (Mono's Application.Exit closes the window without FormClosed).
+            Close();
         }
 
 

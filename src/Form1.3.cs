@@ -352,7 +352,7 @@ namespace Image_to_WebP_and_AVIF_Converter {
                             if (Class1.Output_resize == "1") {          //出力画像のリサイズ
                                 magickimage.Resize((uint)Class1.Output_width_size, (uint)bmp.Height);   //画像の幅を優先する
                             } else if (Class1.Output_resize == "2") {   //出力画像のリサイズ
-                                magickimage.Resize((uint)bmp.Height, (uint)Class1.Output_height_size); //画像の高さを優先する
+                                magickimage.Resize((uint)bmp.Width, (uint)Class1.Output_height_size); //画像の高さを優先する
                             } else if (Class1.Output_resize == "3") {   //出力画像のリサイズ
                                 magickimage.Resize((uint)Class1.Output_width_size, (uint)Class1.Output_height_size); //両方をリサイズする場合は高さは自動で調整される
                             }
@@ -385,7 +385,7 @@ namespace Image_to_WebP_and_AVIF_Converter {
                                 magickimage.Format = MagickFormat.WebP;
                                 // Write uses the Format set just above, because the output path
                                 // alone is not what chooses the encoder here.
-                                magickimage.Write(textBox1.Text + "\\WebP\\" + F_IN);
+                                magickimage.Write(Path.Combine(textBox1.Text, "WebP", F_IN));
                                 // i1 counts successful writes across all formats. It is the number
                                 // shown as the saved-files total at the end.
                                 i1 += 1;
@@ -417,7 +417,7 @@ namespace Image_to_WebP_and_AVIF_Converter {
                                     F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + I_.ToString("0") + ".avif";
                                 }
                                 magickimage.Format = MagickFormat.Avif;
-                                magickimage.Write(textBox1.Text + "\\AVIF\\" + F_IN);
+                                magickimage.Write(Path.Combine(textBox1.Text, "AVIF", F_IN));
                                 i1 += 1;
                                 richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\AVIF\\" + F_IN;
                                 richTextBox1.Refresh();
@@ -460,7 +460,7 @@ namespace Image_to_WebP_and_AVIF_Converter {
                                 magickimage.ColorAlpha(BackColor);          //不透明な画像が欲しいなら背景色を削除する
 
                                 magickimage.Format = MagickFormat.Jp2;          //出力フォルマット
-                                magickimage.Write(textBox1.Text + "\\JPEG2000\\" + F_IN);
+                                magickimage.Write(Path.Combine(textBox1.Text, "JPEG2000", F_IN));
 
                                 i1 += 1;
                                 richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\JPEG2000\\" + F_IN;
@@ -498,7 +498,7 @@ namespace Image_to_WebP_and_AVIF_Converter {
                                 magickimage.ColorAlpha(BackColor);  //不透明な画像が欲しいなら背景色を削除する
 
                                 magickimage.Format = MagickFormat.Jxl;  //出力フォルマット
-                                magickimage.Write(textBox1.Text + "\\JPEGXL\\" + F_IN);
+                                magickimage.Write(Path.Combine(textBox1.Text, "JPEGXL", F_IN));
 
                                 i1 += 1;
 
@@ -532,7 +532,7 @@ namespace Image_to_WebP_and_AVIF_Converter {
                                 }
 
                                 magickimage.Format = MagickFormat.Psd;
-                                magickimage.Write(textBox1.Text + "\\PSD\\" + F_IN);
+                                magickimage.Write(Path.Combine(textBox1.Text, "PSD", F_IN));
 
                                 i1 += 1;
 
@@ -570,7 +570,7 @@ namespace Image_to_WebP_and_AVIF_Converter {
                                 magickimage.ColorAlpha(BackColor);  //不透明な画像が欲しいなら背景色を削除する
 
                                 magickimage.Format = MagickFormat.Jpeg;
-                                magickimage.Write(textBox1.Text + "\\JPEG\\" + F_IN);
+                                magickimage.Write(Path.Combine(textBox1.Text, "JPEG", F_IN));
 
                                 i1 += 1;
 
@@ -604,7 +604,7 @@ namespace Image_to_WebP_and_AVIF_Converter {
                                 }
 
                                 magickimage.Format = MagickFormat.Bmp;
-                                magickimage.Write(textBox1.Text + "\\BMP\\" + F_IN);
+                                magickimage.Write(Path.Combine(textBox1.Text, "BMP", F_IN));
 
                                 i1 += 1;
 
@@ -634,7 +634,7 @@ namespace Image_to_WebP_and_AVIF_Converter {
                                 }
 
                                 magickimage.Format = MagickFormat.Gif;
-                                magickimage.Write(textBox1.Text + "\\GIF\\" + F_IN);
+                                magickimage.Write(Path.Combine(textBox1.Text, "GIF", F_IN));
 
                                 i1 += 1;
 
@@ -664,7 +664,7 @@ namespace Image_to_WebP_and_AVIF_Converter {
                                 }
 
                                 magickimage.Format = MagickFormat.Png;
-                                magickimage.Write(textBox1.Text + "\\PNG\\" + F_IN);
+                                magickimage.Write(Path.Combine(textBox1.Text, "PNG", F_IN));
 
                                 i1 += 1;
 
@@ -695,7 +695,7 @@ namespace Image_to_WebP_and_AVIF_Converter {
                                 // TIFF is saved with System.Drawing from bmp, not from
                                 // magickimage. It therefore gets neither the resize nor the
                                 // background fill applied above.
-                                bmp.Save(textBox1.Text + "\\TIFF\\" + F_IN, ImageFormat.Tiff);
+                                bmp.Save(Path.Combine(textBox1.Text, "TIFF", F_IN), ImageFormat.Tiff);
 
                                 i1 += 1;
 
@@ -727,7 +727,7 @@ namespace Image_to_WebP_and_AVIF_Converter {
                                 // TGA output comes from the shared image after any resize and fill
                                 // done earlier for this file.
                                 magickimage.Format = MagickFormat.Tga;
-                                magickimage.Write(textBox1.Text + "\\TGA\\" + F_IN);
+                                magickimage.Write(Path.Combine(textBox1.Text, "TGA", F_IN));
 
                                 i1 += 1;
 
@@ -759,7 +759,7 @@ namespace Image_to_WebP_and_AVIF_Converter {
                                 // SVG is written last, so it gets the image after every earlier
                                 // step for this file.
                                 magickimage.Format = MagickFormat.Svg;
-                                magickimage.Write(textBox1.Text + "\\SVG\\" + F_IN);
+                                magickimage.Write(Path.Combine(textBox1.Text, "SVG", F_IN));
 
                                 i1 += 1;
 

@@ -266,11 +266,9 @@ namespace Image_to_WebP_and_AVIF_Converter
                                     this.checkBox2.Checked = false;
                                 Class1.AVIF = this.checkBox2.Checked;
                                 break;
-                            // The key read here is "JPEG200", but the default file below writes
-                            // "JPEG2000". A file created by the default branch therefore never
-                            // matches this case, and checkBox3 keeps the value it was given
-                            // elsewhere.
-                            case "JPEG200":
+                            // The key read here is "JPEG2000", as the default file below and
+                            // the close write it.
+                            case "JPEG2000":
                                 if (buf[1].ToLower() == "true")
                                     this.checkBox3.Checked = true;
                                 else

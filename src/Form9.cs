@@ -189,8 +189,8 @@ namespace Image_to_WebP_and_AVIF_Converter
 
         /// <summary>
         /// Hands the checked files back through Class1.InputFiles as full paths from the second
-        /// subitem, in CheckedItems order. With nothing checked the array is empty; the add button
-        /// is disabled in that state anyway.
+        /// subitem, in CheckedItems order, and their folder through Class1.selectionPath. With
+        /// nothing checked the array is empty; the add button is disabled in that state anyway.
         /// </summary>
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
@@ -203,6 +203,8 @@ namespace Image_to_WebP_and_AVIF_Converter
                 i++;
                 Class1.InputFiles[i] = n.SubItems[1].Text;
             }
+            //ファイルを渡すフォルダ
+            Class1.selectionPath = treeView1.SelectedNode.FullPath;
             this.Close();
         }
 

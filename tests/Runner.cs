@@ -9,6 +9,14 @@ public static class Runner
     [STAThread]
     public static int Main(string[] args)
     {
+        if (args.Length > 0 && args[0] == "--start")
+        {
+            // The program lists the files named on its command line: Tests.exe --start file...
+            Image_to_WebP_and_AVIF_Converter.Form1 form = Ui.Start(Environment.GetEnvironmentVariable("XDG_DATA_HOME"));
+            Console.WriteLine(Ui.Get<DataGridView>(form, "dataGridView1").Rows.Count);
+            Console.WriteLine(Ui.Get<RichTextBox>(form, "richTextBox1").Text);
+            return 0;
+        }
         int passed = 0, failed = 0;
         foreach (Type type in typeof(Runner).Assembly.GetTypes().OrderBy(t => t.Name))
         {

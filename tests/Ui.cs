@@ -54,7 +54,7 @@ public static class Ui
                         if (files == null) ((Button)Field(fileDialog, "cancelButton")).PerformClick();
                         else
                         {
-                            ((ComboBox)Field(fileDialog, "fileNameComboBox")).Text = string.Join(" ", files.Select(f => "\"" + f + "\""));
+                            ((ComboBox)Field(fileDialog, "fileNameComboBox")).Text = files.Length == 1 ? files[0] : string.Join(" ", files.Select(f => "\"" + f + "\""));
                             ((Button)Field(fileDialog, "openSaveButton")).PerformClick();
                         }
                     }
