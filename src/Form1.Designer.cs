@@ -526,7 +526,7 @@ namespace Image_to_WebP_and_AVIF_Converter
             dataGridView1.Name = "dataGridView1";
             dataGridView1.ReadOnly = true;
             dataGridView1.RowHeadersVisible = false;
-            dataGridView1.RowTemplate.Height = 60;
+            dataGridView1.RowTemplate.Height = 72;
             dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dataGridView1.Size = new Size(900, 600);
             dataGridView1.TabIndex = 0;
