@@ -1082,7 +1082,8 @@ namespace Image_to_WebP_and_AVIF_Converter
                                     // sources with equal names in different folders get different
                                     // cache files.
                                     Class1.Thumbnail_Count = Class1.Thumbnail_Count + 1;
-                                    albumArt.Write(Class1.LocalAppData + Class1.ThumbnailFolder + "\\" + Path.GetFileNameWithoutExtension(listView2.SelectedItems[0].SubItems[1].Text) + Class1.Thumbnail_Count.ToString() + ".png");
+                                    // Magick writes the file itself, so the path is built with Path.Combine.
+                                    albumArt.Write(Path.Combine(Path.GetFullPath(Class1.LocalAppData + Class1.ThumbnailFolder), Path.GetFileNameWithoutExtension(listView2.SelectedItems[0].SubItems[1].Text) + Class1.Thumbnail_Count.ToString() + ".png"));
                                     listView2.Items[listView2.SelectedItems[0].Index].ImageIndex = imageList2.Images.Count - 1;
 
                                     // Both arrays are grown together by 100 slots past the
@@ -1094,7 +1095,7 @@ namespace Image_to_WebP_and_AVIF_Converter
                                         Array.Resize(ref Class1.Thumbnail_Path, Class1.Thumbnail_Count + 100);
                                     }
 
-                                    Class1.Thumbnail_FileName[Class1.Thumbnail_Count] = Class1.LocalAppData + Class1.ThumbnailFolder + "\\" + Path.GetFileNameWithoutExtension(listView2.SelectedItems[0].SubItems[1].Text) + Class1.Thumbnail_Count.ToString() + ".png";
+                                    Class1.Thumbnail_FileName[Class1.Thumbnail_Count] = Path.Combine(Path.GetFullPath(Class1.LocalAppData + Class1.ThumbnailFolder), Path.GetFileNameWithoutExtension(listView2.SelectedItems[0].SubItems[1].Text) + Class1.Thumbnail_Count.ToString() + ".png");
                                     Class1.Thumbnail_Path[Class1.Thumbnail_Count] = listView2.SelectedItems[0].SubItems[1].Text;
                                 }
                             }
@@ -1313,7 +1314,8 @@ namespace Image_to_WebP_and_AVIF_Converter
                                             if (result == -1)
                                             {
                                                 Class1.Thumbnail_Count = Class1.Thumbnail_Count + 1;
-                                                albumArt.Write(Class1.LocalAppData + Class1.ThumbnailFolder + "\\" + Path.GetFileNameWithoutExtension(listView2.Items[i].SubItems[1].Text) + Class1.Thumbnail_Count.ToString() + ".png");
+                                                // Magick writes the file itself, so the path is built with Path.Combine.
+                                                albumArt.Write(Path.Combine(Path.GetFullPath(Class1.LocalAppData + Class1.ThumbnailFolder), Path.GetFileNameWithoutExtension(listView2.Items[i].SubItems[1].Text) + Class1.Thumbnail_Count.ToString() + ".png"));
                                                 listView2.Items[i].ImageIndex = imageList2.Images.Count - 1;
 
                                                 if (Class1.Thumbnail_Count >= Class1.Thumbnail_FileName.Length)
@@ -1322,7 +1324,7 @@ namespace Image_to_WebP_and_AVIF_Converter
                                                     Array.Resize(ref Class1.Thumbnail_Path, Class1.Thumbnail_Count + 100);
                                                 }
 
-                                                Class1.Thumbnail_FileName[Class1.Thumbnail_Count] = Class1.LocalAppData + Class1.ThumbnailFolder + "\\" + Path.GetFileNameWithoutExtension(listView2.Items[i].SubItems[1].Text) + Class1.Thumbnail_Count.ToString() + ".png";
+                                                Class1.Thumbnail_FileName[Class1.Thumbnail_Count] = Path.Combine(Path.GetFullPath(Class1.LocalAppData + Class1.ThumbnailFolder), Path.GetFileNameWithoutExtension(listView2.Items[i].SubItems[1].Text) + Class1.Thumbnail_Count.ToString() + ".png");
                                                 Class1.Thumbnail_Path[Class1.Thumbnail_Count] = listView2.Items[i].SubItems[1].Text;
                                             }
 

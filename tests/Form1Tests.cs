@@ -62,7 +62,8 @@ public class Form1Tests
         string folder = Directory.CreateDirectory(Path.Combine(pictures, name)).FullName;
         Ui.Image(folder, "a.png");
         Ui.Image(folder, "b.webp");
-        Form1 form = Ui.Start();
+        string home = Ui.Folder();
+        Form1 form = Ui.Start(home);
         string shown = null;
         Ui.Answer(() => Ui.Click(form, "toolStripButton3_Click"), other: browser =>
         {
@@ -78,6 +79,7 @@ public class Form1Tests
         });
         Directory.Delete(folder, true);
         Assert.Contains(shown, new[] { "a.png", "b.webp" });
+        Assert.Equal(2, Directory.GetFiles(Path.Combine(home, "IWAconv", "Thumbnail")).Length);
         Assert.Single(Grid(form).Rows.Cast<DataGridViewRow>());
         Assert.EndsWith("b.webp", (string)Grid(form).Rows[0].Cells[4].Value);
         Assert.Equal(Path.Combine(pictures, name), Class1.Input_folder.Replace('\\', '/'));
