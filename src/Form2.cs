@@ -27,10 +27,6 @@ namespace Image_to_WebP_and_AVIF_Converter
                 item.SubItems.Add(Form9.getFileSize(new FileInfo(Class1.Converted_files[i]).Length));
                 item.Tag = Class1.Converted_files[i];
             }
-            if (listView1.Items.Count > 0)
-            {
-                listView1.Items[0].Selected = true;
-            }
         }
 
         /// <summary>

@@ -2,11 +2,13 @@ using Image_to_WebP_and_AVIF_Converter;
 
 public class Form2Tests
 {
-    /// <summary>The rows of the Form2 that other receives: name, folder, size; and whether a preview shows.</summary>
-    private static string[] Rows(Form f, out bool preview)
+    /// <summary>The rows of a shown Form2 (name|folder|size); with select, whether its first row previews.</summary>
+    private static string[] Rows(Form f, bool select, out bool preview)
     {
+        ListView list = Ui.Get<ListView>(f, "listView1");
+        if (select) list.Items[0].Selected = true;
         preview = Ui.Get<PictureBox>(f, "pictureBox1").Image != null;
-        return Ui.Get<ListView>(f, "listView1").Items.Cast<ListViewItem>()
+        return list.Items.Cast<ListViewItem>()
             .Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
     }
 
@@ -22,7 +24,7 @@ public class Form2Tests
         Ui.Get<CheckBox>(form, "checkBox9").Checked = true;
         string[] rows = null;
         bool preview = false;
-        Ui.Answer(() => Ui.Click(form, "button2_Click"), other: f => { rows = Rows(f, out preview); f.Close(); });
+        Ui.Answer(() => Ui.Click(form, "button2_Click"), other: f => { rows = Rows(f, true, out preview); f.Close(); });
         Ui.Close(form);
 
         string Size(string folder, string name) => Form9.getFileSize(new FileInfo(Path.Combine(output, folder, name)).Length);
@@ -37,7 +39,7 @@ public class Form2Tests
         Class1.Converted_files = null;
         Class1.Converted_Count = -1;
         string[] rows = null;
-        Ui.Answer(() => Ui.Click(form, "toolStripMenuItem12_Click"), other: f => { rows = Rows(f, out _); f.Close(); });
+        Ui.Answer(() => Ui.Click(form, "toolStripMenuItem12_Click"), other: f => { rows = Rows(f, false, out _); f.Close(); });
         Ui.Close(form);
         Assert.Empty(rows);
     }
