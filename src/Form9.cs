@@ -52,10 +52,11 @@ namespace Image_to_WebP_and_AVIF_Converter
                 }
 
                 // Personal folders are added as root nodes holding their full path, so
-                // node.FullPath under them is a usable directory path.
+                // node.FullPath under them is a usable directory path. A folder the profile
+                // lacks (an empty path, or one that does not exist) is left out.
                 myFolderPath = System.Environment.GetFolderPath
                              (System.Environment.SpecialFolder.MyPictures);
-                if (myFolderPath != null)
+                if (Directory.Exists(myFolderPath))
                 {
                     trdNode = new TreeNode(myFolderPath);
                     trdNode.ImageIndex = 10;
@@ -76,7 +77,7 @@ namespace Image_to_WebP_and_AVIF_Converter
                              (System.Environment.SpecialFolder.MyDocuments);
 
                 trdNode = new TreeNode(myFolderPath);
-                if (myFolderPath != null)
+                if (Directory.Exists(myFolderPath))
                 {
                     trdNode = new TreeNode(myFolderPath);
                     trdNode.ImageIndex = 11;
@@ -92,7 +93,7 @@ namespace Image_to_WebP_and_AVIF_Converter
                              (System.Environment.SpecialFolder.MyVideos);
 
                 trdNode = new TreeNode(myFolderPath);
-                if (myFolderPath != null)
+                if (Directory.Exists(myFolderPath))
                 {
                     trdNode = new TreeNode(myFolderPath);
                     trdNode.ImageIndex = 12;
@@ -108,7 +109,7 @@ namespace Image_to_WebP_and_AVIF_Converter
                              (System.Environment.SpecialFolder.MyMusic);
 
                 trdNode = new TreeNode(myFolderPath);
-                if (myFolderPath != null)
+                if (Directory.Exists(myFolderPath))
                 {
                     trdNode = new TreeNode(myFolderPath);
                     trdNode.ImageIndex = 13;
@@ -1022,6 +1023,8 @@ namespace Image_to_WebP_and_AVIF_Converter
                         image.Resize((uint)pictureBox1.Width, (uint)pictureBox1.Height);
                     }
 
+                    // The preview it replaces is released first.
+                    this.pictureBox1.Image?.Dispose();
                     this.pictureBox1.Image = image.ToBitmap();
 
                     // A thumbnail is generated only when the item still shows a type icon. Once
@@ -1120,6 +1123,7 @@ namespace Image_to_WebP_and_AVIF_Converter
                         image.Draw(new Drawables().Font("Yu Gothic UI").FontPointSize(16).FillColor(signatureColor).Gravity(Gravity.Center).Text(0, 0, Unsupported));
 
 
+                        pictureBox1.Image?.Dispose();
                         pictureBox1.Image = image.ToBitmap();
                     }
                 }
@@ -1253,7 +1257,9 @@ namespace Image_to_WebP_and_AVIF_Converter
                             {
                                 // A cache hit loads the stored PNG from disk instead of decoding
                                 // the source image again.
-                                System.Drawing.Image Img = System.Drawing.Image.FromFile(Class1.Thumbnail_FileName[result]);
+                                // The list keeps a copy, so the cache file is released at once.
+                                System.Drawing.Image Img;
+                                using (System.Drawing.Image cached = System.Drawing.Image.FromFile(Class1.Thumbnail_FileName[result])) Img = new System.Drawing.Bitmap(cached);
                                 imageList2.Images.Add(Img);
                                 listView2.Items[i].ImageIndex = imageList2.Images.Count - 1;
                             }
@@ -1526,14 +1532,14 @@ namespace Image_to_WebP_and_AVIF_Converter
 
         /// <summary>
         /// Shows the node path in the status bar. Drive nodes are named "X:\" and the tree adds its
-        /// own "\" separator, so the character at index 3 is dropped. For example, "C:\\Pictures"
-        /// becomes "C:\Pictures".
+        /// own "\" separator, so the doubled "\" at index 3 is dropped. For example, "C:\\Pictures"
+        /// becomes "C:\Pictures". Paths under the personal folders are shown as they are.
         /// </summary>
         private void statusBarTextShow(TreeViewEventArgs e)
         {
             string text1;
             string text2;
-            if (e.Node.FullPath.Length > 3)
+            if (e.Node.FullPath.Length > 3 && e.Node.FullPath.Substring(3, 1) == "\\")
             {
                 text1 = e.Node.FullPath.Substring(0, 3);
                 text2 = e.Node.FullPath.Substring(4, e.Node.FullPath.Length - 4);
@@ -1615,7 +1621,7 @@ namespace Image_to_WebP_and_AVIF_Converter
                     string[] arg_array_prop = new string[count];
                     string[] arg_array_arg = new string[count];
 
-                    StreamReader file = new StreamReader(lang_file, System.Text.Encoding.GetEncoding("UTF-8"));
+                    using StreamReader file = new StreamReader(lang_file, System.Text.Encoding.GetEncoding("UTF-8"));
                     while (file.Peek() > -1)
                     {
                         String text = file.ReadLine();
