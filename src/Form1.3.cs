@@ -301,12 +301,13 @@ namespace Image_to_WebP_and_AVIF_Converter {
                 // messages are pumped during the loop.
                 foreach (DataGridViewRow item in this.dataGridView1.Rows) {
 
-                    // Integer progress before this row's writes. With Image = 0 it gives 0. For 3
-                    // rows and 2 formats after one row it gives 2 * 100 / 8 = 25.
-                    i2 = Image * 100 / ((dataGridView1.Rows.Count + 1) * CheckCount);
+                    // Integer progress before this row's writes, over the same total as each write
+                    // below. With Image = 0 it gives 0. For 3 rows and 2 formats after one row it
+                    // gives 2 * 100 / 6 = 33.
+                    i2 = Image * 100 / (dataGridView1.Rows.Count * CheckCount);
                     toolStripProgressBar1.Value = i2;
 
-                    toolStripStatusLabel1.Text = Image.ToString("0") + "/" + dataGridView1.Rows.Count.ToString("0") + " (" + i2.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21;
+                    toolStripStatusLabel1.Text = Image.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + i2.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21;
                     statusStrip1.Refresh();
 
                     // A source that has vanished since it was listed is logged and skipped, and
@@ -315,8 +316,8 @@ namespace Image_to_WebP_and_AVIF_Converter {
 
                         // Failures for one source file are caught here, logged, and the loop
                         // continues. Only errors outside this block end the whole batch.
+                        MagickImage magickimage = null;
                         try {
-                            MagickImage magickimage = new MagickImage();
                             // Photoshop_Document holds uppercase extensions, so the extension is
                             // uppercased before the lookup, and ".psd" matches ".PSD".
                             int Data_Index = Array.IndexOf(Class1.Photoshop_Document, Path.GetExtension((string)item.Cells[4].Value).ToUpper());
@@ -342,6 +343,8 @@ namespace Image_to_WebP_and_AVIF_Converter {
                             }
 
 
+                            // The preview it replaces is released first.
+                            pictureBox12.Image?.Dispose();
                             pictureBox12.Image = bmp;
                             pictureBox12.Refresh();
 
@@ -548,10 +551,10 @@ namespace Image_to_WebP_and_AVIF_Converter {
                                 //ここから書き出し
                                 Image++;
 
-                                toolStripStatusLabel1.Text = Image.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + i2.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "JPEG";
-
                                 i2 = Image * 100 / (dataGridView1.Rows.Count * CheckCount);
                                 toolStripProgressBar1.Value = i2;
+
+                                toolStripStatusLabel1.Text = Image.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + i2.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "JPEG";
 
                                 statusStrip1.Refresh();
 
@@ -771,9 +774,6 @@ namespace Image_to_WebP_and_AVIF_Converter {
                                 }
                             }
 
-                            // The image is disposed only when all writes succeed. If a write
-                            // throws, the catch below runs without this call.
-                            magickimage.Dispose();
                         } catch (ArgumentException ex) {
                             // The log line names the source file and the exception text, so a
                             // failure in any one format also skips the formats after it for this
@@ -786,6 +786,9 @@ namespace Image_to_WebP_and_AVIF_Converter {
                         } catch (Exception ex) {
                             richTextBox1.Text = richTextBox1.Text + Environment.NewLine + (string)item.Cells[4].Value + " " + Msg13 + Environment.NewLine + ex.Message;    //ファイルの作成に失敗
                             richTextBox1.Refresh();
+                        } finally {
+                            // The image is disposed whether the writes succeed or one throws.
+                            magickimage?.Dispose();
                         }
                     } else {
                         // This path is logged without a leading newline, so it joins the previous
@@ -799,8 +802,9 @@ namespace Image_to_WebP_and_AVIF_Converter {
                 // and buttons themselves.
                 Cursor.Current = Cursors.Default;
 
-                // Clears the preview so the last converted image is not left on screen after the
-                // batch.
+                // Clears and releases the preview so the last converted image is not left on
+                // screen after the batch.
+                this.pictureBox12.Image?.Dispose();
                 this.pictureBox12.Image = null;
 
                 this.button2.Enabled = true;
@@ -875,7 +879,7 @@ namespace Image_to_WebP_and_AVIF_Converter {
                 _ = MessageBox.Show(ex.Message, Msg19);
                 button2.Enabled = true;
                 this.toolStripMenuItem10.Enabled = true;
-                this.toolStripMenuItem22.Enabled = false;
+                this.toolStripMenuItem22.Enabled = true;
             } catch (IOException ioex) {
                 // IOException is caught after FileNotFoundException, because the more specific
                 // handler must come first.
@@ -883,31 +887,31 @@ namespace Image_to_WebP_and_AVIF_Converter {
                 _ = MessageBox.Show(ioex.Message, Msg19);
                 button2.Enabled = true;
                 this.toolStripMenuItem10.Enabled = true;
-                this.toolStripMenuItem22.Enabled = false;
+                this.toolStripMenuItem22.Enabled = true;
             } catch (UnauthorizedAccessException uaex) {
                 Cursor.Current = Cursors.Default;
                 _ = MessageBox.Show(uaex.Message, Msg19);
                 button2.Enabled = true;
                 this.toolStripMenuItem10.Enabled = true;
-                this.toolStripMenuItem22.Enabled = false;
+                this.toolStripMenuItem22.Enabled = true;
             } catch (ArgumentException exception) {
                 Cursor.Current = Cursors.Default;
                 _ = MessageBox.Show(exception.Message, Msg19);
                 button2.Enabled = true;
                 this.toolStripMenuItem10.Enabled = true;
-                this.toolStripMenuItem22.Enabled = false;
+                this.toolStripMenuItem22.Enabled = true;
             } catch (OutOfMemoryException outex) {
                 Cursor.Current = Cursors.Default;
                 _ = MessageBox.Show(outex.Message, Msg19);
                 button2.Enabled = true;
                 this.toolStripMenuItem10.Enabled = true;
-                this.toolStripMenuItem22.Enabled = false;
+                this.toolStripMenuItem22.Enabled = true;
             } catch (Exception exo) {
                 Cursor.Current = Cursors.Default;
                 _ = MessageBox.Show(exo.Message, Msg19);
                 button2.Enabled = true;
                 this.toolStripMenuItem10.Enabled = true;
-                this.toolStripMenuItem22.Enabled = false;
+                this.toolStripMenuItem22.Enabled = true;
             }
         }
     }
