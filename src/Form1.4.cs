@@ -364,9 +364,8 @@ namespace Image_to_WebP_and_AVIF_Converter
                 foreach (string file in InputFiles)
                 {
                     wt.toolStripStatusLabel1.Text = Msg106 + "...";
-                    // Here the wait form shows the current path, not a file count as in
-                    // toolStripButton2_Click.
-                    wt.toolStripStatusLabel2.Text = Msg45 + file;
+                    // The wait form shows the file count, as in toolStripButton2_Click.
+                    wt.toolStripStatusLabel2.Text = Msg45 + InputFiles.Length.ToString("0");
                     wt.Refresh();
                     var fileInfo = new FileInfo(file);
                     // ファイルの絶対パスから拡張子を取得する
@@ -520,6 +519,8 @@ namespace Image_to_WebP_and_AVIF_Converter
             {
                 if (!row.IsNewRow)
                 {
+                    // The row's thumbnail is released with it.
+                    (row.Cells[0].Value as Image)?.Dispose();
                     dataGridView1.Rows.Remove(row);
                 }
             }

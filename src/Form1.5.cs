@@ -240,11 +240,12 @@ namespace Image_to_WebP_and_AVIF_Converter
                 if (File.Exists(Class1.Application_Data_Path + "\\" + Class1.IWAconvini))
                 {
                     StreamReader sr2 = new StreamReader(Class1.Application_Data_Path + "\\" + Class1.IWAconvini, Encoding.GetEncoding("UTF-8"));
-                    // The settings file holds "key,value" lines. Only the first LogPath line is
-                    // read, because the loop stops at it even when its folder is missing.
+                    // The settings file holds "key,value" lines, split at the first comma only,
+                    // so a folder whose name holds a comma is read whole. Only the first LogPath
+                    // line is read, because the loop stops at it even when its folder is missing.
                     while (sr2.Peek() > -1)
                     {
-                        string[] stArray = sr2.ReadLine().Split(',');
+                        string[] stArray = sr2.ReadLine().Split(new[] { ',' }, 2);
                         if (stArray[0] == "LogPath")
                         {
                             if (Directory.Exists(stArray[1]))
@@ -878,12 +879,12 @@ namespace Image_to_WebP_and_AVIF_Converter
             {
                 m10 = "Please wait a moment...";
             }
+            MagickImage image = null;
             try
             {
                 //Get image specifications and display them in a list
                 FileInfo finfo = new FileInfo((string)dataGridView1.SelectedRows[0].Cells[4].Value);
 
-                MagickImage image = new MagickImage();
                 // Files whose extension appears in Class1.Photoshop_Document are opened with the
                 // ImageMagick "[0]" suffix, which reads only the first image in the file. All
                 // other files are read whole. The extension is upper-cased before the lookup.
@@ -903,12 +904,15 @@ namespace Image_to_WebP_and_AVIF_Converter
                 // The image is resized to fit within the picture box while keeping its aspect
                 // ratio, so one side may end up smaller than the box.
                 image.Resize((uint)pictureBox12.Width, (uint)pictureBox12.Height);
+                // The preview it replaces is released first.
+                pictureBox12.Image?.Dispose();
                 pictureBox12.Image = image.ToBitmap();
                 pictureBox12.Refresh();
                 image.Dispose();
             }
             catch (Exception ex)
             {
+                image?.Dispose();
                 s = Array.IndexOf(Class1.Message, "Msg19");
                 if (s != -1)
                 {

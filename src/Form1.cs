@@ -167,14 +167,13 @@ namespace Image_to_WebP_and_AVIF_Converter
                     //読み込む
                     StreamReader sr = new StreamReader(Class1.Application_Data_Path + "\\" + Class1.IWAconvini, System.Text.Encoding.GetEncoding("UTF-8"));    //shift_jsの場合は"Shift_JIS"
 
-                    // Each line is read as "key,value" and split on every comma. A value that
-                    // itself contains a comma, such as a folder path, keeps only the text before
-                    // that comma. A line with no comma leaves buf with one element, so buf[1]
-                    // throws; the outer catch then ends the whole load and the reader is never
-                    // closed.
+                    // Each line is read as "key,value" and split at the first comma only, so a
+                    // value that itself contains a comma, such as a folder path, is kept whole.
+                    // A line with no comma leaves buf with one element, so buf[1] throws; the
+                    // outer catch then ends the whole load and the reader is never closed.
                     while (sr.Peek() > -1)
                     {
-                        string[] buf = sr.ReadLine().Split(',');
+                        string[] buf = sr.ReadLine().Split(new[] { ',' }, 2);
 
                         // Unknown keys fall through to default and are ignored. A duplicate key
                         // simply overwrites the earlier value, so the last one wins.
@@ -368,10 +367,9 @@ namespace Image_to_WebP_and_AVIF_Converter
                     }
                     else if (System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments)))
                     {
-                        // In this branch only the dialog's SelectedPath is set. Input_folder and
-                        // Output_folder are left as they were, and whatever they hold is then
-                        // written to the file.
                         folderdir.SelectedPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments);
+                        Class1.Input_folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments);
+                        Class1.Output_folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments);
                     }
                     else if (System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyComputer)))
                     {
