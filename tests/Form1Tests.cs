@@ -65,9 +65,12 @@ public class Form1Tests
         string home = Ui.Folder();
         Form1 form = Ui.Start(home);
         string shown = null;
-        Ui.Answer(() => Ui.Click(form, "toolStripButton3_Click"), other: browser =>
+        // A profile without a Music folder still lists the drives.
+        Environment.SetEnvironmentVariable("XDG_MUSIC_DIR", Path.Combine(home, "Music"));
+        List<string> boxes = Ui.Answer(() => Ui.Click(form, "toolStripButton3_Click"), other: browser =>
         {
             TreeView tree = Ui.Get<TreeView>(browser, "treeView1");
+            Assert.Contains(tree.Nodes.Cast<TreeNode>(), n => n.Text == "/");
             TreeNode node = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == name);
             tree.SelectedNode = node;
             Assert.Equal(2, Ui.Get<ListView>(browser, "listView2").Items.Count);
@@ -77,7 +80,9 @@ public class Form1Tests
             filters.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "*.webp").Checked = true;
             Ui.Click(browser, "toolStripButton1_Click");
         });
+        Environment.SetEnvironmentVariable("XDG_MUSIC_DIR", null);
         Directory.Delete(folder, true);
+        Assert.Empty(boxes);
         Assert.Contains(shown, new[] { "a.png", "b.webp" });
         Assert.Equal(2, Directory.GetFiles(Path.Combine(home, "IWAconv", "Thumbnail")).Length);
         Assert.Single(Grid(form).Rows.Cast<DataGridViewRow>());
@@ -91,7 +96,11 @@ public class Form1Tests
         Form1 form = Listed(out string folder, "a.png");
         Box(form, 2).Checked = false;
         Box(form, 9).Checked = true;
+        Grid(form).Rows[0].Selected = true;
+        System.Drawing.Image preview = Ui.Get<PictureBox>(form, "pictureBox12").Image;
         Convert(form);
+        // The preview each file replaces is released.
+        Assert.Throws<ArgumentException>(() => preview.Width);
         List<string> boxes = Convert(form);
         string output = Path.Combine(folder, "out");
         Assert.Equal(new[] { "a.webp", "a_1.webp" }, Directory.GetFiles(Path.Combine(output, "WebP")).Select(Path.GetFileName).OrderBy(n => n));
