@@ -281,11 +281,9 @@ namespace Image_to_WebP_and_AVIF_Converter {
                     DirectoryInfo di = new DirectoryInfo(textBox1.Text + "\\SVG");
                     di.Create();
                 }
-                int i1 = 0;
-                int i2 = 0;
-                int Image;
-
-                Image = 0;
+                int savedCount = 0;
+                int percent = 0;
+                int attempts = 0;
 
                 // Sized as (rows + 1) * formats, which is always at least the rows * formats
                 // writes the loop can make. For example, 3 rows and 2 formats give 8 slots, and at
@@ -302,12 +300,12 @@ namespace Image_to_WebP_and_AVIF_Converter {
                 foreach (DataGridViewRow item in this.dataGridView1.Rows) {
 
                     // Integer progress before this row's writes, over the same total as each write
-                    // below. With Image = 0 it gives 0. For 3 rows and 2 formats after one row it
-                    // gives 2 * 100 / 6 = 33.
-                    i2 = Image * 100 / (dataGridView1.Rows.Count * CheckCount);
-                    toolStripProgressBar1.Value = i2;
+                    // below. With attempts = 0 it gives 0. For 3 rows and 2 formats after one row
+                    // it gives 2 * 100 / 6 = 33.
+                    percent = attempts * 100 / (dataGridView1.Rows.Count * CheckCount);
+                    toolStripProgressBar1.Value = percent;
 
-                    toolStripStatusLabel1.Text = Image.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + i2.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21;
+                    toolStripStatusLabel1.Text = attempts.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + percent.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21;
                     statusStrip1.Refresh();
 
                     // A source that has vanished since it was listed is logged and skipped, and
@@ -320,8 +318,8 @@ namespace Image_to_WebP_and_AVIF_Converter {
                         try {
                             // Photoshop_Document holds uppercase extensions, so the extension is
                             // uppercased before the lookup, and ".psd" matches ".PSD".
-                            int Data_Index = Array.IndexOf(Class1.Photoshop_Document, Path.GetExtension((string)item.Cells[4].Value).ToUpper());
-                            if (Data_Index == -1) {
+                            int documentIndex = Array.IndexOf(Class1.Photoshop_Document, Path.GetExtension((string)item.Cells[4].Value).ToUpper());
+                            if (documentIndex == -1) {
                                 magickimage = new MagickImage((string)item.Cells[4].Value);
                             } else {
                                 // The "[0]" suffix tells Magick.NET to read only the first frame
@@ -364,413 +362,413 @@ namespace Image_to_WebP_and_AVIF_Converter {
                             {
                                 //ここから書き出し
 
-                                Image++;
+                                attempts++;
 
                                 // Progress after this write, truncated by integer division. For 3
                                 // rows and 2 formats, the third write gives 3 * 100 / 6 = 50, and
                                 // the last write gives exactly 100.
-                                i2 = Image * 100 / (dataGridView1.Rows.Count * CheckCount);
-                                toolStripProgressBar1.Value = i2;
+                                percent = attempts * 100 / (dataGridView1.Rows.Count * CheckCount);
+                                toolStripProgressBar1.Value = percent;
 
-                                toolStripStatusLabel1.Text = Image.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + i2.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "WebP";
+                                toolStripStatusLabel1.Text = attempts.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + percent.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "WebP";
                                 statusStrip1.Refresh();
 
                                 // Output names keep the source base name. If that name is taken,
                                 // _1, _2 and so on are appended until a free name is found, so an
                                 // existing file is never overwritten. For example, photo.webp
                                 // becomes photo_1.webp.
-                                string F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".webp";
-                                int I_ = 0;
-                                while (File.Exists(textBox1.Text + "\\WebP\\" + F_IN)) {
-                                    I_ += 1;
-                                    F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + I_.ToString("0") + ".webp";
+                                string outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".webp";
+                                int suffix = 0;
+                                while (File.Exists(textBox1.Text + "\\WebP\\" + outputName)) {
+                                    suffix += 1;
+                                    outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + suffix.ToString("0") + ".webp";
                                 }
                                 magickimage.Format = MagickFormat.WebP;
                                 // Write uses the Format set just above, because the output path
                                 // alone is not what chooses the encoder here.
-                                magickimage.Write(Path.Combine(textBox1.Text, "WebP", F_IN));
-                                // i1 counts successful writes across all formats. It is the number
-                                // shown as the saved-files total at the end.
-                                i1 += 1;
-                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\WebP\\" + F_IN;
+                                magickimage.Write(Path.Combine(textBox1.Text, "WebP", outputName));
+                                // savedCount counts successful writes across all formats. It is the
+                                // number shown as the saved-files total at the end.
+                                savedCount += 1;
+                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\WebP\\" + outputName;
                                 richTextBox1.Refresh();
                                 // Paths are recorded only when the viewer option is on. Otherwise
                                 // Converted_Count stays at -1.
                                 if (Class1.Image_viewer) {
                                     Class1.Converted_Count += 1;
-                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\WebP\\" + F_IN;
+                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\WebP\\" + outputName;
                                 }
                             }
                             if (checkBox2.Checked) //AVIF
                             {
                                 //ここから書き出し
-                                Image++;
+                                attempts++;
 
-                                i2 = Image * 100 / (dataGridView1.Rows.Count * CheckCount);
-                                toolStripProgressBar1.Value = i2;
+                                percent = attempts * 100 / (dataGridView1.Rows.Count * CheckCount);
+                                toolStripProgressBar1.Value = percent;
 
-                                toolStripStatusLabel1.Text = Image.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + i2.ToString("0") + " % )  >>>  " + (string)item.Cells[4].Value + Msg21 + "AVIF";
+                                toolStripStatusLabel1.Text = attempts.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + percent.ToString("0") + " % )  >>>  " + (string)item.Cells[4].Value + Msg21 + "AVIF";
                                 statusStrip1.Refresh();
                                 // Same naming rule as WebP, inside the AVIF subfolder. Numbering
                                 // is checked against that folder only.
-                                string F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".avif";
-                                int I_ = 0;
-                                while (File.Exists(textBox1.Text + "\\AVIF\\" + F_IN)) {
-                                    I_ += 1;
-                                    F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + I_.ToString("0") + ".avif";
+                                string outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".avif";
+                                int suffix = 0;
+                                while (File.Exists(textBox1.Text + "\\AVIF\\" + outputName)) {
+                                    suffix += 1;
+                                    outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + suffix.ToString("0") + ".avif";
                                 }
                                 magickimage.Format = MagickFormat.Avif;
-                                magickimage.Write(Path.Combine(textBox1.Text, "AVIF", F_IN));
-                                i1 += 1;
-                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\AVIF\\" + F_IN;
+                                magickimage.Write(Path.Combine(textBox1.Text, "AVIF", outputName));
+                                savedCount += 1;
+                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\AVIF\\" + outputName;
                                 richTextBox1.Refresh();
                                 if (Class1.Image_viewer) {
                                     Class1.Converted_Count += 1;
-                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\AVIF\\" + F_IN;
+                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\AVIF\\" + outputName;
                                 }
                             }
                             if (checkBox3.Checked) //JPEG 2000
                             {
                                 //ここから書き出し
 
-                                Image++;
+                                attempts++;
 
-                                i2 = Image * 100 / (dataGridView1.Rows.Count * CheckCount);
-                                toolStripProgressBar1.Value = i2;
+                                percent = attempts * 100 / (dataGridView1.Rows.Count * CheckCount);
+                                toolStripProgressBar1.Value = percent;
 
-                                toolStripStatusLabel1.Text = Image.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + i2.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "JPEG 2000";
+                                toolStripStatusLabel1.Text = attempts.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + percent.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "JPEG 2000";
                                 statusStrip1.Refresh();
 
                                 // The suffix numbering is separate for each format folder. The
                                 // same source can therefore become name.jp2 in one run and
                                 // name_1.jp2 in the next.
-                                string F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".jp2";  //出力先の画像が存在するなら末尾に連番を付ける
-                                int I_ = 0;
-                                while (File.Exists(textBox1.Text + "\\JPEG2000\\" + F_IN)) {
-                                    I_ += 1;
-                                    F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + I_.ToString("0") + ".jp2";
+                                string outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".jp2";  //出力先の画像が存在するなら末尾に連番を付ける
+                                int suffix = 0;
+                                while (File.Exists(textBox1.Text + "\\JPEG2000\\" + outputName)) {
+                                    suffix += 1;
+                                    outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + suffix.ToString("0") + ".jp2";
                                 }
 
                                 // AlternativeColor is an HTML colour string. Its R, G and B are
                                 // rebuilt as an "rgb(...)" string for MagickColor, so any alpha in
                                 // the HTML value is dropped.
-                                Color BackColor_rgb = ColorTranslator.FromHtml(Class1.AlternativeColor);
-                                MagickColor BackColor = new MagickColor("rgb(" + BackColor_rgb.R + ", " + BackColor_rgb.G + ", " + BackColor_rgb.B + ")");
+                                Color alternativeRgb = ColorTranslator.FromHtml(Class1.AlternativeColor);
+                                MagickColor alternativeColor = new MagickColor("rgb(" + alternativeRgb.R + ", " + alternativeRgb.G + ", " + alternativeRgb.B + ")");
                                 // ColorAlpha fills transparent areas with the background colour
                                 // and changes magickimage itself. Every format written after this
                                 // block for the same file (JPEG XL, PSD, JPEG, BMP, GIF, PNG, TGA,
                                 // SVG) therefore receives the filled, opaque pixels as well.
-                                magickimage.ColorAlpha(BackColor);          //不透明な画像が欲しいなら背景色を削除する
+                                magickimage.ColorAlpha(alternativeColor);          //不透明な画像が欲しいなら背景色を削除する
 
                                 magickimage.Format = MagickFormat.Jp2;          //出力フォルマット
-                                magickimage.Write(Path.Combine(textBox1.Text, "JPEG2000", F_IN));
+                                magickimage.Write(Path.Combine(textBox1.Text, "JPEG2000", outputName));
 
-                                i1 += 1;
-                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\JPEG2000\\" + F_IN;
+                                savedCount += 1;
+                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\JPEG2000\\" + outputName;
                                 richTextBox1.Refresh();
                                 if (Class1.Image_viewer) {
                                     Class1.Converted_Count += 1;
-                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\JPEG2000\\" + F_IN;
+                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\JPEG2000\\" + outputName;
                                 }
 
                             }
                             if (checkBox4.Checked) //JPEG XL
                             {
                                 //ここから書き出し
-                                Image++;
+                                attempts++;
 
-                                i2 = Image * 100 / (dataGridView1.Rows.Count * CheckCount);
-                                toolStripProgressBar1.Value = i2;
+                                percent = attempts * 100 / (dataGridView1.Rows.Count * CheckCount);
+                                toolStripProgressBar1.Value = percent;
 
-                                toolStripStatusLabel1.Text = Image.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + i2.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "JPEG XL";
+                                toolStripStatusLabel1.Text = attempts.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + percent.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "JPEG XL";
                                 statusStrip1.Refresh();
 
                                 // Same suffix rule as above, inside the JPEGXL subfolder.
-                                string F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".jxl";  //出力先の画像が存在するなら末尾に連番を付ける
-                                int I_ = 0;
-                                while (File.Exists(textBox1.Text + "\\JPEGXL\\" + F_IN)) {
-                                    I_ += 1;
-                                    F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + I_.ToString("0") + ".jxl";
+                                string outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".jxl";  //出力先の画像が存在するなら末尾に連番を付ける
+                                int suffix = 0;
+                                while (File.Exists(textBox1.Text + "\\JPEGXL\\" + outputName)) {
+                                    suffix += 1;
+                                    outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + suffix.ToString("0") + ".jxl";
                                 }
 
                                 // Fill happens again here because JPEG 2000 may be unchecked. When
                                 // it is checked, the image is already opaque and this fill changes
                                 // nothing visible.
-                                Color BackColor_rgb = ColorTranslator.FromHtml(Class1.AlternativeColor);
-                                MagickColor BackColor = new MagickColor("rgb(" + BackColor_rgb.R + ", " + BackColor_rgb.G + ", " + BackColor_rgb.B + ")");
-                                magickimage.ColorAlpha(BackColor);  //不透明な画像が欲しいなら背景色を削除する
+                                Color alternativeRgb = ColorTranslator.FromHtml(Class1.AlternativeColor);
+                                MagickColor alternativeColor = new MagickColor("rgb(" + alternativeRgb.R + ", " + alternativeRgb.G + ", " + alternativeRgb.B + ")");
+                                magickimage.ColorAlpha(alternativeColor);  //不透明な画像が欲しいなら背景色を削除する
 
                                 magickimage.Format = MagickFormat.Jxl;  //出力フォルマット
-                                magickimage.Write(Path.Combine(textBox1.Text, "JPEGXL", F_IN));
+                                magickimage.Write(Path.Combine(textBox1.Text, "JPEGXL", outputName));
 
-                                i1 += 1;
+                                savedCount += 1;
 
-                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\JPEGXL\\" + F_IN;
+                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\JPEGXL\\" + outputName;
                                 richTextBox1.Refresh();
                                 if (Class1.Image_viewer) {
                                     Class1.Converted_Count += 1;
-                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\JPEGXL\\" + F_IN;
+                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\JPEGXL\\" + outputName;
                                 }
                             }
                             if (checkBox5.Checked) //PSD
                             {
                                 //ここから書き出し
 
-                                Image++;
+                                attempts++;
 
-                                i2 = Image * 100 / (dataGridView1.Rows.Count * CheckCount);
-                                toolStripProgressBar1.Value = i2;
+                                percent = attempts * 100 / (dataGridView1.Rows.Count * CheckCount);
+                                toolStripProgressBar1.Value = percent;
 
-                                toolStripStatusLabel1.Text = Image.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + i2.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "PSD";
+                                toolStripStatusLabel1.Text = attempts.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + percent.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "PSD";
                                 statusStrip1.Refresh();
 
                                 // Whether PSD output keeps transparency depends on whether JPEG
                                 // 2000 or JPEG XL was written first for this file, since those
                                 // blocks flatten the shared image.
-                                string F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".psd";
-                                int I_ = 0;
-                                while (File.Exists(textBox1.Text + "\\PSD\\" + F_IN)) {
-                                    I_ += 1;
-                                    F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + I_.ToString("0") + ".psd";
+                                string outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".psd";
+                                int suffix = 0;
+                                while (File.Exists(textBox1.Text + "\\PSD\\" + outputName)) {
+                                    suffix += 1;
+                                    outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + suffix.ToString("0") + ".psd";
                                 }
 
                                 magickimage.Format = MagickFormat.Psd;
-                                magickimage.Write(Path.Combine(textBox1.Text, "PSD", F_IN));
+                                magickimage.Write(Path.Combine(textBox1.Text, "PSD", outputName));
 
-                                i1 += 1;
+                                savedCount += 1;
 
-                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\PSD\\" + F_IN;
+                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\PSD\\" + outputName;
                                 richTextBox1.Refresh();
                                 if (Class1.Image_viewer) {
                                     Class1.Converted_Count += 1;
-                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\PSD\\" + F_IN;
+                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\PSD\\" + outputName;
                                 }
                             }
                             if (checkBox6.Checked) //JPEG
                             {
                                 //ここから書き出し
-                                Image++;
+                                attempts++;
 
-                                i2 = Image * 100 / (dataGridView1.Rows.Count * CheckCount);
-                                toolStripProgressBar1.Value = i2;
+                                percent = attempts * 100 / (dataGridView1.Rows.Count * CheckCount);
+                                toolStripProgressBar1.Value = percent;
 
-                                toolStripStatusLabel1.Text = Image.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + i2.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "JPEG";
+                                toolStripStatusLabel1.Text = attempts.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + percent.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "JPEG";
 
                                 statusStrip1.Refresh();
 
                                 // Same suffix rule as above, inside the JPEG subfolder.
-                                string F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".jpeg";  //出力先の画像が存在するなら末尾に連番を付ける
-                                int I_ = 0;
-                                while (File.Exists(textBox1.Text + "\\JPEG\\" + F_IN)) {
-                                    I_ += 1;
-                                    F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + I_.ToString("0") + ".jpeg";
+                                string outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".jpeg";  //出力先の画像が存在するなら末尾に連番を付ける
+                                int suffix = 0;
+                                while (File.Exists(textBox1.Text + "\\JPEG\\" + outputName)) {
+                                    suffix += 1;
+                                    outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + suffix.ToString("0") + ".jpeg";
                                 }
 
                                 // JPEG has no alpha channel, so transparent areas are filled with
                                 // the chosen colour here rather than left to the encoder.
-                                Color BackColor_rgb = ColorTranslator.FromHtml(Class1.AlternativeColor);
-                                MagickColor BackColor = new MagickColor("rgb(" + BackColor_rgb.R + ", " + BackColor_rgb.G + ", " + BackColor_rgb.B + ")");
-                                magickimage.ColorAlpha(BackColor);  //不透明な画像が欲しいなら背景色を削除する
+                                Color alternativeRgb = ColorTranslator.FromHtml(Class1.AlternativeColor);
+                                MagickColor alternativeColor = new MagickColor("rgb(" + alternativeRgb.R + ", " + alternativeRgb.G + ", " + alternativeRgb.B + ")");
+                                magickimage.ColorAlpha(alternativeColor);  //不透明な画像が欲しいなら背景色を削除する
 
                                 magickimage.Format = MagickFormat.Jpeg;
-                                magickimage.Write(Path.Combine(textBox1.Text, "JPEG", F_IN));
+                                magickimage.Write(Path.Combine(textBox1.Text, "JPEG", outputName));
 
-                                i1 += 1;
+                                savedCount += 1;
 
-                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\JPEG\\" + F_IN;
+                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\JPEG\\" + outputName;
                                 richTextBox1.Refresh();
                                 if (Class1.Image_viewer) {
                                     Class1.Converted_Count += 1;
-                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\JPEG\\" + F_IN;
+                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\JPEG\\" + outputName;
                                 }
                             }
 
                             if (checkBox7.Checked) //BMP
                             {
                                 //ここから書き出し
-                                Image++;
+                                attempts++;
 
-                                i2 = Image * 100 / (dataGridView1.Rows.Count * CheckCount);
-                                toolStripProgressBar1.Value = i2;
+                                percent = attempts * 100 / (dataGridView1.Rows.Count * CheckCount);
+                                toolStripProgressBar1.Value = percent;
 
-                                toolStripStatusLabel1.Text = Image.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + i2.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "BMP";
+                                toolStripStatusLabel1.Text = attempts.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + percent.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "BMP";
                                 statusStrip1.Refresh();
 
                                 // BMP, GIF, PNG, TGA and SVG all write from the same magickimage.
                                 // Any fill applied in an earlier block for this file is carried
                                 // into them.
-                                string F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".bmp";
-                                int I_ = 0;
-                                while (File.Exists(textBox1.Text + "\\BMP\\" + F_IN)) {
-                                    I_ += 1;
-                                    F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + I_.ToString("0") + ".bmp";
+                                string outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".bmp";
+                                int suffix = 0;
+                                while (File.Exists(textBox1.Text + "\\BMP\\" + outputName)) {
+                                    suffix += 1;
+                                    outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + suffix.ToString("0") + ".bmp";
                                 }
 
                                 magickimage.Format = MagickFormat.Bmp;
-                                magickimage.Write(Path.Combine(textBox1.Text, "BMP", F_IN));
+                                magickimage.Write(Path.Combine(textBox1.Text, "BMP", outputName));
 
-                                i1 += 1;
+                                savedCount += 1;
 
-                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\BMP\\" + F_IN;
+                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\BMP\\" + outputName;
                                 richTextBox1.Refresh();
                                 if (Class1.Image_viewer) {
                                     Class1.Converted_Count += 1;
-                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\BMP\\" + F_IN;
+                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\BMP\\" + outputName;
                                 }
                             }
                             if (checkBox8.Checked) //GIF
                             {
                                 //ここから書き出し
-                                Image++;
+                                attempts++;
 
-                                i2 = Image * 100 / (dataGridView1.Rows.Count * CheckCount);
-                                toolStripProgressBar1.Value = i2;
+                                percent = attempts * 100 / (dataGridView1.Rows.Count * CheckCount);
+                                toolStripProgressBar1.Value = percent;
 
-                                toolStripStatusLabel1.Text = Image.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + i2.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "GIF";
+                                toolStripStatusLabel1.Text = attempts.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + percent.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "GIF";
                                 statusStrip1.Refresh();
 
-                                string F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".gif";
-                                int I_ = 0;
-                                while (File.Exists(textBox1.Text + "\\GIF\\" + F_IN)) {
-                                    I_ += 1;
-                                    F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + I_.ToString("0") + ".gif";
+                                string outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".gif";
+                                int suffix = 0;
+                                while (File.Exists(textBox1.Text + "\\GIF\\" + outputName)) {
+                                    suffix += 1;
+                                    outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + suffix.ToString("0") + ".gif";
                                 }
 
                                 magickimage.Format = MagickFormat.Gif;
-                                magickimage.Write(Path.Combine(textBox1.Text, "GIF", F_IN));
+                                magickimage.Write(Path.Combine(textBox1.Text, "GIF", outputName));
 
-                                i1 += 1;
+                                savedCount += 1;
 
-                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\GIF\\" + F_IN;
+                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\GIF\\" + outputName;
                                 richTextBox1.Refresh();
                                 if (Class1.Image_viewer) {
                                     Class1.Converted_Count += 1;
-                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\GIF\\" + F_IN;
+                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\GIF\\" + outputName;
                                 }
                             }
                             if (checkBox9.Checked) //PNG
                             {
                                 //ここから書き出し
-                                Image++;
+                                attempts++;
 
-                                i2 = Image * 100 / (dataGridView1.Rows.Count * CheckCount);
-                                toolStripProgressBar1.Value = i2;
+                                percent = attempts * 100 / (dataGridView1.Rows.Count * CheckCount);
+                                toolStripProgressBar1.Value = percent;
 
-                                toolStripStatusLabel1.Text = Image.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + i2.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "PNG";
+                                toolStripStatusLabel1.Text = attempts.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + percent.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "PNG";
                                 statusStrip1.Refresh();
 
-                                string F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".png";
-                                int I_ = 0;
-                                while (File.Exists(textBox1.Text + "\\PNG\\" + F_IN)) {
-                                    I_ += 1;
-                                    F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + I_.ToString("0") + ".png";
+                                string outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".png";
+                                int suffix = 0;
+                                while (File.Exists(textBox1.Text + "\\PNG\\" + outputName)) {
+                                    suffix += 1;
+                                    outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + suffix.ToString("0") + ".png";
                                 }
 
                                 magickimage.Format = MagickFormat.Png;
-                                magickimage.Write(Path.Combine(textBox1.Text, "PNG", F_IN));
+                                magickimage.Write(Path.Combine(textBox1.Text, "PNG", outputName));
 
-                                i1 += 1;
+                                savedCount += 1;
 
-                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\PNG\\" + F_IN;
+                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\PNG\\" + outputName;
                                 richTextBox1.Refresh();
                                 if (Class1.Image_viewer) {
                                     Class1.Converted_Count += 1;
-                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\PNG\\" + F_IN;
+                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\PNG\\" + outputName;
                                 }
                             }
                             if (checkBox10.Checked) //TIFF
                             {
                                 //ここから書き出し
-                                Image++;
+                                attempts++;
 
-                                i2 = Image * 100 / (dataGridView1.Rows.Count * CheckCount);
-                                toolStripProgressBar1.Value = i2;
+                                percent = attempts * 100 / (dataGridView1.Rows.Count * CheckCount);
+                                toolStripProgressBar1.Value = percent;
 
-                                toolStripStatusLabel1.Text = Image.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + i2.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "TIFF";
+                                toolStripStatusLabel1.Text = attempts.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + percent.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "TIFF";
                                 statusStrip1.Refresh();
-                                string F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".tiff";
-                                int I_ = 0;
-                                while (File.Exists(textBox1.Text + "\\TIFF\\" + F_IN)) {
-                                    I_ += 1;
-                                    F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + I_.ToString("0") + ".tiff";
+                                string outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".tiff";
+                                int suffix = 0;
+                                while (File.Exists(textBox1.Text + "\\TIFF\\" + outputName)) {
+                                    suffix += 1;
+                                    outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + suffix.ToString("0") + ".tiff";
                                 }
 
                                 // TIFF is saved with System.Drawing from bmp, not from
                                 // magickimage. It therefore gets neither the resize nor the
                                 // background fill applied above.
-                                bmp.Save(Path.Combine(textBox1.Text, "TIFF", F_IN), ImageFormat.Tiff);
+                                bmp.Save(Path.Combine(textBox1.Text, "TIFF", outputName), ImageFormat.Tiff);
 
-                                i1 += 1;
+                                savedCount += 1;
 
-                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\TIFF\\" + F_IN;
+                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\TIFF\\" + outputName;
                                 richTextBox1.Refresh();
                                 if (Class1.Image_viewer) {
                                     Class1.Converted_Count += 1;
-                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\TIFF\\" + F_IN;
+                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\TIFF\\" + outputName;
                                 }
                             }
                             if (checkBox11.Checked) //TGA
                             {
                                 //ここから書き出し
-                                Image++;
+                                attempts++;
 
-                                i2 = Image * 100 / (dataGridView1.Rows.Count * CheckCount);
-                                toolStripProgressBar1.Value = i2;
+                                percent = attempts * 100 / (dataGridView1.Rows.Count * CheckCount);
+                                toolStripProgressBar1.Value = percent;
 
-                                toolStripStatusLabel1.Text = Image.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + i2.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "TGA";
+                                toolStripStatusLabel1.Text = attempts.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + percent.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "TGA";
                                 statusStrip1.Refresh();
 
-                                string F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".tga";
-                                int I_ = 0;
-                                while (File.Exists(textBox1.Text + "\\TGA\\" + F_IN)) {
-                                    I_ += 1;
-                                    F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + I_.ToString("0") + ".tga";
+                                string outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".tga";
+                                int suffix = 0;
+                                while (File.Exists(textBox1.Text + "\\TGA\\" + outputName)) {
+                                    suffix += 1;
+                                    outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + suffix.ToString("0") + ".tga";
                                 }
 
                                 // TGA output comes from the shared image after any resize and fill
                                 // done earlier for this file.
                                 magickimage.Format = MagickFormat.Tga;
-                                magickimage.Write(Path.Combine(textBox1.Text, "TGA", F_IN));
+                                magickimage.Write(Path.Combine(textBox1.Text, "TGA", outputName));
 
-                                i1 += 1;
+                                savedCount += 1;
 
-                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\TGA\\" + F_IN;
+                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\TGA\\" + outputName;
                                 richTextBox1.Refresh();
                                 if (Class1.Image_viewer) {
                                     Class1.Converted_Count += 1;
-                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\TGA\\" + F_IN;
+                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\TGA\\" + outputName;
                                 }
                             }
                             if (checkBox12.Checked) //SVG
                             {
                                 //ここから書き出し
-                                Image++;
+                                attempts++;
 
-                                i2 = Image * 100 / (dataGridView1.Rows.Count * CheckCount);
-                                toolStripProgressBar1.Value = i2;
+                                percent = attempts * 100 / (dataGridView1.Rows.Count * CheckCount);
+                                toolStripProgressBar1.Value = percent;
 
-                                toolStripStatusLabel1.Text = Image.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + i2.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "SVG";
+                                toolStripStatusLabel1.Text = attempts.ToString("0") + "/" + (dataGridView1.Rows.Count * CheckCount).ToString("0") + " (" + percent.ToString("0") + " % )  >>> " + (string)item.Cells[4].Value + Msg21 + "SVG";
                                 statusStrip1.Refresh();
 
-                                string F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".svg";
-                                int I_ = 0;
-                                while (File.Exists(textBox1.Text + "\\SVG\\" + F_IN)) {
-                                    I_ += 1;
-                                    F_IN = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + I_.ToString("0") + ".svg";
+                                string outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + ".svg";
+                                int suffix = 0;
+                                while (File.Exists(textBox1.Text + "\\SVG\\" + outputName)) {
+                                    suffix += 1;
+                                    outputName = Path.GetFileNameWithoutExtension((string)item.Cells[4].Value) + "_" + suffix.ToString("0") + ".svg";
                                 }
 
                                 // SVG is written last, so it gets the image after every earlier
                                 // step for this file.
                                 magickimage.Format = MagickFormat.Svg;
-                                magickimage.Write(Path.Combine(textBox1.Text, "SVG", F_IN));
+                                magickimage.Write(Path.Combine(textBox1.Text, "SVG", outputName));
 
-                                i1 += 1;
+                                savedCount += 1;
 
-                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\SVG\\" + F_IN;
+                                richTextBox1.Text += Environment.NewLine + (string)item.Cells[4].Value + " " + Msg12 + " " + textBox1.Text + "\\SVG\\" + outputName;
                                 richTextBox1.Refresh();
                                 if (Class1.Image_viewer) {
                                     Class1.Converted_Count += 1;
-                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\SVG\\" + F_IN;
+                                    Class1.Converted_files[Class1.Converted_Count] = textBox1.Text + "\\SVG\\" + outputName;
                                 }
                             }
 
@@ -814,24 +812,24 @@ namespace Image_to_WebP_and_AVIF_Converter {
                 this.toolStripProgressBar1.Value = 0;
                 // The total counts written files, not source rows. For example, 3 rows in 2
                 // formats with no errors give 6.
-                this.toolStripStatusLabel1.Text = Msg16 + " " + Msg17 + " " + i1.ToString("0");
+                this.toolStripStatusLabel1.Text = Msg16 + " " + Msg17 + " " + savedCount.ToString("0");
 
-                richTextBox1.Text += Environment.NewLine + Msg16 + " " + Msg17 + " " + i1.ToString("0");    //終了//保存枚数
+                richTextBox1.Text += Environment.NewLine + Msg16 + " " + Msg17 + " " + savedCount.ToString("0");    //終了//保存枚数
 
-                _ = MessageBox.Show(Msg16 + System.Environment.NewLine + System.Environment.NewLine + Msg17 + " " + i1.ToString("0"), Msg18, MessageBoxButtons.OK, MessageBoxIcon.Information);    //終了//保存枚数
+                _ = MessageBox.Show(Msg16 + System.Environment.NewLine + System.Environment.NewLine + Msg17 + " " + savedCount.ToString("0"), Msg18, MessageBoxButtons.OK, MessageBoxIcon.Information);    //終了//保存枚数
 
 
 
                 // The viewer opens only when something was written and the option is on. The paths
                 // it can use are the ones stored in Class1.Converted_files above.
-                if (i1 > 0 && Class1.Image_viewer) {
+                if (savedCount > 0 && Class1.Image_viewer) {
 
                     Cursor.Current = Cursors.WaitCursor;
 
-                    Form2 f3 = new Form2();
-                    _ = f3.ShowDialog(this);
+                    Form2 viewer = new Form2();
+                    _ = viewer.ShowDialog(this);
                     // The dialog is modal, so it is disposed only after the user closes it.
-                    f3.Dispose();      //ローカル変数の廃棄
+                    viewer.Dispose();      //ローカル変数の廃棄
 
                     Cursor.Current = Cursors.Default;
                 }

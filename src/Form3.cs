@@ -79,11 +79,11 @@ namespace Image_to_WebP_and_AVIF_Converter
                 {
                     //同じ名前があれば変換と同じく _1, _2... を付ける(上書きしない)
                     string copy = Path.Combine(textBox1.Text, Path.GetFileName(file));
-                    int I_ = 0;
+                    int suffix = 0;
                     while (File.Exists(copy))
                     {
-                        I_ += 1;
-                        copy = Path.Combine(textBox1.Text, Path.GetFileNameWithoutExtension(file) + "_" + I_.ToString("0") + Path.GetExtension(file));
+                        suffix += 1;
+                        copy = Path.Combine(textBox1.Text, Path.GetFileNameWithoutExtension(file) + "_" + suffix.ToString("0") + Path.GetExtension(file));
                     }
                     File.Copy(file, copy);
                     richTextBox1.AppendText(file + " " + Msg131 + " " + copy + Environment.NewLine);
