@@ -18,69 +18,69 @@ namespace Image_to_WebP_and_AVIF_Converter
             // Class1.Msg_String is used. When the key is not found, the built-in English text is
             // used instead. Every lookup in this file follows this pattern.
             var s = Array.IndexOf(Class1.Message, "Msg32");
-            string m7;
+            string Msg32;
             if (s != -1)
             {
-                m7 = Class1.Msg_String[s];
+                Msg32 = Class1.Msg_String[s];
             }
             else
             {
-                m7 = "Number of selections for deletion :";
+                Msg32 = "Number of selections for deletion :";
             }
             s = Array.IndexOf(Class1.Message, "Msg33");
-            string m8;
+            string Msg33;
             if (s != -1)
             {
-                m8 = Class1.Msg_String[s];
+                Msg33 = Class1.Msg_String[s];
             }
             else
             {
-                m8 = "Confirm list clear";
+                Msg33 = "Confirm list clear";
             }
             s = Array.IndexOf(Class1.Message, "Msg34");
-            string m9;
+            string Msg34;
             if (s != -1)
             {
-                m9= Class1.Msg_String[s];
+                Msg34= Class1.Msg_String[s];
             }
             else
             {
-                m9 = "Confirm list clear";
+                Msg34 = "Confirm list clear";
             }
             s = Array.IndexOf(Class1.Message, "Msg35");
-            string m10;
+            string Msg35;
             if (s != -1)
             {
-                m10 = Class1.Msg_String[s];
+                Msg35 = Class1.Msg_String[s];
             }
             else
             {
-                m10 = "All items have been cleared from the conversion list.";
+                Msg35 = "All items have been cleared from the conversion list.";
             }
             s = Array.IndexOf(Class1.Message, "Msg36");
-            string m11;
+            string Msg36;
             if (s != -1)
             {
-                m11 = Class1.Msg_String[s];
+                Msg36 = Class1.Msg_String[s];
             }
             else
             {
-                m11 = "Do you want to clear the input/output error log?";
+                Msg36 = "Do you want to clear the input/output error log?";
             }
             s = Array.IndexOf(Class1.Message, "Msg37");
-            string m12;
+            string Msg37;
             if (s != -1)
             {
-                m12 = Class1.Msg_String[s];
+                Msg37 = Class1.Msg_String[s];
             }
             else
             {
-                m12 = "Confirm error log clear";
+                Msg37 = "Confirm error log clear";
             }
 
             // The prompt shows the number of rows that will be removed. The answer is compared
             // only against No, so a Yes clears the list.
-            DialogResult result = MessageBox.Show(m9 + Environment.NewLine + Environment.NewLine + m7 + " " + dataGridView1.Rows.Count.ToString("0"), m8, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+            DialogResult result = MessageBox.Show(Msg34 + Environment.NewLine + Environment.NewLine + Msg32 + " " + dataGridView1.Rows.Count.ToString("0"), Msg33, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             if (result == DialogResult.No)
             {
                 //Do nothing (cancel)
@@ -128,7 +128,7 @@ namespace Image_to_WebP_and_AVIF_Converter
 
             // The log is cleared separately and only after confirmation, so the list can be
             // emptied while the error messages are kept.
-            result = MessageBox.Show(m10 + Environment.NewLine + Environment.NewLine + m11, m12, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+            result = MessageBox.Show(Msg35 + Environment.NewLine + Environment.NewLine + Msg36, Msg37, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             if (result == DialogResult.No)
             {
                 return;
@@ -141,38 +141,38 @@ namespace Image_to_WebP_and_AVIF_Converter
         private void toolStripButton8_Click(object sender, EventArgs e)
         {
             var s = Array.IndexOf(Class1.Message, "Msg38");
-            string m;
+            string Msg38;
             if (s != -1)
             {
-                m = Class1.Msg_String[s];
+                Msg38 = Class1.Msg_String[s];
             }
             else
             {
-                m = "Do you want to deselect everything in the conversion list?";
+                Msg38 = "Do you want to deselect everything in the conversion list?";
             }
             s = Array.IndexOf(Class1.Message, "Msg39");
-            string m2;
+            string Msg39;
             if (s != -1)
             {
-                m2 = Class1.Msg_String[s];
+                Msg39 = Class1.Msg_String[s];
             }
             else
             {
-                m2 = "Current number of selections :";
+                Msg39 = "Current number of selections :";
             }
             s = Array.IndexOf(Class1.Message, "Msg40");
-            string m3;
+            string Msg40;
             if (s != -1)
             {
-                m3 = Class1.Msg_String[s];
+                Msg40 = Class1.Msg_String[s];
             }
             else
             {
-                m3 = "Confirm list selection cancellation";
+                Msg40 = "Confirm list selection cancellation";
             }
             // The count shown is the number of rows currently selected, not the total number of
             // rows.
-            DialogResult result = MessageBox.Show(m + Environment.NewLine + Environment.NewLine + m2 + " " + dataGridView1.SelectedRows.Count.ToString("0"), m3, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+            DialogResult result = MessageBox.Show(Msg38 + Environment.NewLine + Environment.NewLine + Msg39 + " " + dataGridView1.SelectedRows.Count.ToString("0"), Msg40, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             if (result == DialogResult.No)
             {
                 //Do nothing (cancel)
@@ -198,24 +198,24 @@ namespace Image_to_WebP_and_AVIF_Converter
         private void toolStripButton9_Click(object sender, EventArgs e)
         {
             var s = Array.IndexOf(Class1.Message, "Msg41");
-            string m6;
+            string Msg41;
             if (s != -1)
             {
-                m6 = Class1.Msg_String[s];
+                Msg41 = Class1.Msg_String[s];
             }
             else
             {
-                m6 = "Text files(*.txt)|*.txt|All files(*.*)|*.*";
+                Msg41 = "Text files(*.txt)|*.txt|All files(*.*)|*.*";
             }
             s = Array.IndexOf(Class1.Message, "Msg42");
-            string m7;
+            string Msg42;
             if (s != -1)
             {
-                m7 = Class1.Msg_String[s];
+                Msg42 = Class1.Msg_String[s];
             }
             else
             {
-                m7 = "Please select the destination file";
+                Msg42 = "Please select the destination file";
             }
             try
             {
@@ -223,7 +223,7 @@ namespace Image_to_WebP_and_AVIF_Converter
                 // The default name is "DIC_Log" followed by a 14-digit local timestamp from year
                 // down to seconds. Saves made in different seconds therefore get different names.
                 dialog.FileName = "DIC_Log" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".txt";
-                dialog.Filter = m6;
+                dialog.Filter = Msg41;
                 dialog.FilterIndex = 1;
                 // The starting folder is chosen in three steps. The application's local data
                 // folder is tried first, then the MyComputer special folder. A LogPath entry in
@@ -257,7 +257,7 @@ namespace Image_to_WebP_and_AVIF_Converter
                     }
                     sr2.Close();
                 }
-                dialog.Title = m7;
+                dialog.Title = Msg42;
                 // RestoreDirectory keeps the dialog from leaving the process's current directory
                 // changed.
                 dialog.RestoreDirectory = true;
@@ -268,13 +268,13 @@ namespace Image_to_WebP_and_AVIF_Converter
                     if (File.Exists(Class1.Application_Data_Path + "\\" + Class1.IWAconvini))
                     {
                         string fname1 = Class1.Application_Data_Path + "\\" + Class1.IWAconvini;
-                        Encoding sjisEnc1 = Encoding.GetEncoding("UTF-8");
+                        Encoding utf8 = Encoding.GetEncoding("UTF-8");
                         // All lines are read into memory before the writer is opened. The writer
                         // opens with append set to false, which truncates the file, so reading
                         // afterwards would find it empty.
-                        string[] readAllLines = File.ReadAllLines(fname1, sjisEnc1);
-                        StreamWriter sr2 = new StreamWriter(Class1.Application_Data_Path + "\\" + Class1.IWAconvini, false, Encoding.GetEncoding("UTF-8"));
-                        bool flag = false;
+                        string[] readAllLines = File.ReadAllLines(fname1, utf8);
+                        StreamWriter sw2 = new StreamWriter(Class1.Application_Data_Path + "\\" + Class1.IWAconvini, false, Encoding.GetEncoding("UTF-8"));
+                        bool logPathFound = false;
                         // Every line is copied back in its original order, except LogPath lines,
                         // which are replaced with the folder of the file just saved. If no LogPath
                         // line was found, one is appended at the end.
@@ -283,20 +283,19 @@ namespace Image_to_WebP_and_AVIF_Converter
                             string[] stArray = str.Split(',');
                             if (stArray[0] == "LogPath")
                             {
-                                sr2.WriteLine("LogPath," + Path.GetDirectoryName(dialog.FileName));
-                                flag = true;
+                                sw2.WriteLine("LogPath," + Path.GetDirectoryName(dialog.FileName));
+                                logPathFound = true;
                             }
                             else
                             {
-                                sr2.WriteLine(str);
+                                sw2.WriteLine(str);
                             }
                         }
-                        if (!flag)
+                        if (!logPathFound)
                         {
-                            sr2.WriteLine("LogPath," + Path.GetDirectoryName(dialog.FileName));
+                            sw2.WriteLine("LogPath," + Path.GetDirectoryName(dialog.FileName));
                         }
-                        sr2.Close();
-                        sr2.Close();
+                        sw2.Close();
                     }
                     else
                     {
@@ -326,27 +325,27 @@ namespace Image_to_WebP_and_AVIF_Converter
         private void toolStripButton10_Click(object sender, EventArgs e)
         {
             var s = Array.IndexOf(Class1.Message, "Msg36");
-            string m11;
+            string Msg36;
             if (s != -1)
             {
-                m11 = Class1.Msg_String[s];
+                Msg36 = Class1.Msg_String[s];
             }
             else
             {
-                m11 = "Do you want to clear the input/output error log?";
+                Msg36 = "Do you want to clear the input/output error log?";
             }
             s = Array.IndexOf(Class1.Message, "Msg37");
-            string m12;
+            string Msg37;
             if (s != -1)
             {
-                m12 = Class1.Msg_String[s];
+                Msg37 = Class1.Msg_String[s];
             }
             else
             {
-                m12 = "Confirm error log clear";
+                Msg37 = "Confirm error log clear";
             }
 
-            var result = MessageBox.Show(m11, m12, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+            var result = MessageBox.Show(Msg36, Msg37, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             if (result == DialogResult.No)
             {
                 return;
@@ -359,29 +358,29 @@ namespace Image_to_WebP_and_AVIF_Converter
         private void toolStripButton11_Click(object sender, EventArgs e)
         {
             var s = Array.IndexOf(Class1.Message, "Msg43");
-            string m13;
+            string Msg43;
             if (s != -1)
             {
-                m13 = Class1.Msg_String[s];
+                Msg43 = Class1.Msg_String[s];
             }
             else
             {
-                m13 = "Copied log information to clipboard.";
+                Msg43 = "Copied log information to clipboard.";
             }
             s = Array.IndexOf(Class1.Message, "Msg44");
-            string m14;
+            string Msg44;
             if (s != -1)
             {
-                m14 = Class1.Msg_String[s];
+                Msg44 = Class1.Msg_String[s];
             }
             else
             {
-                m14 = "Copy to clipboard";
+                Msg44 = "Copy to clipboard";
             }
 
             // The text is copied exactly as shown, header line included.
             Clipboard.SetText(richTextBox1.Text);
-            MessageBox.Show(m13, m14, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(Msg43, Msg44, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         //---- Get file size ----
@@ -447,144 +446,144 @@ namespace Image_to_WebP_and_AVIF_Converter
         private void Add_Files(StringCollection filelist)
         {
             var s = Array.IndexOf(Class1.Message, "Msg22");
-            string m5;
+            string Msg22;
             if (s != -1)
             {
-                m5 = Class1.Msg_String[s];
+                Msg22 = Class1.Msg_String[s];
             }
             else
             {
-                m5 = "Loading file...";
+                Msg22 = "Loading file...";
             }
             s = Array.IndexOf(Class1.Message, "Msg23");
-            string m6;
+            string Msg23;
             if (s != -1)
             {
-                m6 = Class1.Msg_String[s];
+                Msg23 = Class1.Msg_String[s];
             }
             else
             {
-                m6 = "Type :";
+                Msg23 = "Type :";
             }
             s = Array.IndexOf(Class1.Message, "Msg24");
-            string m7;
+            string Msg24;
             if (s != -1)
             {
-                m7 = Class1.Msg_String[s];
+                Msg24 = Class1.Msg_String[s];
             }
             else
             {
-                m7 = "Creation :";
+                Msg24 = "Creation :";
             }
             s = Array.IndexOf(Class1.Message, "Msg25");
-            string m8;
+            string Msg25;
             if (s != -1)
             {
-                m8 = Class1.Msg_String[s];
+                Msg25 = Class1.Msg_String[s];
             }
             else
             {
-                m8 = "Update :";
+                Msg25 = "Update :";
             }
             s = Array.IndexOf(Class1.Message, "Msg26");
-            string m9;
+            string Msg26;
             if (s != -1)
             {
-                m9 = Class1.Msg_String[s];
+                Msg26 = Class1.Msg_String[s];
             }
             else
             {
-                m9 = "File size :";
+                Msg26 = "File size :";
             }
             s = Array.IndexOf(Class1.Message, "Msg27");
-            string m10;
+            string Msg27;
             if (s != -1)
             {
-                m10 = Class1.Msg_String[s];
+                Msg27 = Class1.Msg_String[s];
             }
             else
             {
-                m10 = "Image size :";
+                Msg27 = "Image size :";
             }
             s = Array.IndexOf(Class1.Message, "Msg28");
-            string m11;
+            string Msg28;
             if (s != -1)
             {
-                m11 = Class1.Msg_String[s];
+                Msg28 = Class1.Msg_String[s];
             }
             else
             {
-                m11 = "An error occurred while loading :";
+                Msg28 = "An error occurred while loading :";
             }
             s = Array.IndexOf(Class1.Message, "Msg84");
-            string m89;
+            string Msg84;
             if (s != -1)
             {
-                m89 = Class1.Msg_String[s];
+                Msg84 = Class1.Msg_String[s];
             }
             else
             {
-                m89 = "Loading was skipped because the same file exists in the conversion target list.";
+                Msg84 = "Loading was skipped because the same file exists in the conversion target list.";
             }
             s = Array.IndexOf(Class1.Message, "Msg91");
-            string m90;
+            string Msg91;
             if (s != -1)
             {
-                m90 = Class1.Msg_String[s];
+                Msg91 = Class1.Msg_String[s];
             }
             else
             {
-                m90 = "Loading was skipped because the input file format is not supported.";
+                Msg91 = "Loading was skipped because the input file format is not supported.";
             }
             s = Array.IndexOf(Class1.Message, "Msg101");
-            string m91;
+            string Msg101;
             if (s != -1)
             {
-                m91 = Class1.Msg_String[s];
+                Msg101 = Class1.Msg_String[s];
             }
             else
             {
-                m91 = "Color space:";
+                Msg101 = "Color space:";
             }
             s = Array.IndexOf(Class1.Message, "Msg102");
-            string m92;
+            string Msg102;
             if (s != -1)
             {
-                m92 = Class1.Msg_String[s];
+                Msg102 = Class1.Msg_String[s];
             }
             else
             {
-                m92 = "Resolution:";
+                Msg102 = "Resolution:";
             }
             s = Array.IndexOf(Class1.Message, "Msg103");
-            string m93;
+            string Msg103;
             if (s != -1)
             {
-                m93 = Class1.Msg_String[s];
+                Msg103 = Class1.Msg_String[s];
             }
             else
             {
-                m93 = "Image Quality:";
+                Msg103 = "Image Quality:";
             }
             s = Array.IndexOf(Class1.Message, "Msg104");
-            string m94;
+            string Msg104;
             if (s != -1)
             {
-                m94 = Class1.Msg_String[s];
+                Msg104 = Class1.Msg_String[s];
             }
             else
             {
-                m94 = "Color Depth：";
+                Msg104 = "Color Depth：";
             }
             s = Array.IndexOf(Class1.Message, "Msg105");
-            string m95;
+            string Msg105;
             if (s != -1)
             {
-                m95 = Class1.Msg_String[s];
+                Msg105 = Class1.Msg_String[s];
             }
             else
             {
-                m95 = "Color Type：";
+                Msg105 = "Color Type：";
             }
             try
             {
@@ -595,29 +594,26 @@ namespace Image_to_WebP_and_AVIF_Converter
                     Cursor.Current = Cursors.WaitCursor;
 
                     int percentage = 0;
-                    int kaunto = 0;
+                    int cnt = 0;
 
                     foreach (string fileName in filelist)
                     {
-                        kaunto += 1;
+                        cnt += 1;
 
                         FileInfo finfo = new FileInfo(fileName);
 
                         //Additional display in text box
                         if (Class1.ImageExtensions.Contains(Path.GetExtension(fileName).ToUpperInvariant()) == true)
                         {
-                            toolStripStatusLabel1.Text = m5 + " " + finfo.Name + "..." + kaunto.ToString("0") + " / " + filelist.Count.ToString("0");
+                            toolStripStatusLabel1.Text = Msg22 + " " + finfo.Name + "..." + cnt.ToString("0") + " / " + filelist.Count.ToString("0");
                             //Progress bar operation
-                            percentage = kaunto * 100 / filelist.Count;
+                            percentage = cnt * 100 / filelist.Count;
                             toolStripProgressBar1.Value = percentage;
                             //Redrawing status strips
-                            statusStrip1.Refresh();
                             statusStrip1.Refresh();
 
                             //Skip if the same file exists (by simple lambda or delegate method)
                             DataGridViewRow sameRow = dataGridView1.Rows.Cast<DataGridViewRow>().ToList().Find(row => Convert.ToString(row.Cells[4].Value) == fileName);
-                            //Get forced index value if there is no same file
-                            int iout = sameRow == null ? 0 : sameRow.Index;
 
                             if (sameRow == null)
                             {
@@ -627,80 +623,77 @@ namespace Image_to_WebP_and_AVIF_Converter
                                     //Add the item first
                                     dataGridView1.Rows.Add();
 
-                                    using (MagickImage iimg = new MagickImage(fileName))
+                                    using (MagickImage image = new MagickImage(fileName))
                                     {
                                         //Auto-rotate image
-                                        iimg.AutoOrient();
+                                        image.AutoOrient();
 
-                                        string mt11;
-                                        string mt12;
-                                        string mt13;
-                                        string mt14;
-                                        string mt15;
-                                        string mt16;
-                                        string mt17;
-                                        string mt18;
+                                        string imgWidth;
+                                        string imgHeight;
+                                        string imgColorSpace;
+                                        string imgBitDepth;
+                                        string imgDensity;
+                                        string imgColorType;
+                                        string imgQuality;
 
                                         // The source properties are captured first, before Quality
                                         // is overwritten and the image is shrunk. The details
                                         // shown therefore describe the original file, not the
                                         // thumbnail.
-                                        mt11 = iimg.Format.ToString();
-                                        mt12 = iimg.Width.ToString();
-                                        mt13 = iimg.Height.ToString();
-                                        mt14 = iimg.ColorSpace.ToString();
-                                        mt15 = iimg.Depth.ToString();
-                                        mt16 = iimg.Density.ToString();
-                                        mt17 = iimg.ColorType.ToString();
-                                        mt18 = iimg.Quality.ToString();
+                                        imgWidth = image.Width.ToString();
+                                        imgHeight = image.Height.ToString();
+                                        imgColorSpace = image.ColorSpace.ToString();
+                                        imgBitDepth = image.Depth.ToString();
+                                        imgDensity = image.Density.ToString();
+                                        imgColorType = image.ColorType.ToString();
+                                        imgQuality = image.Quality.ToString();
 
-                                        iimg.Quality = 70;
+                                        image.Quality = 70;
                                         // A width of 0 keeps the aspect ratio while fitting the
                                         // thumbnail to the row height. For example, a 4000 x 3000
                                         // image with a row height of 60 becomes 80 x 60.
-                                        iimg.Thumbnail(0, (uint)dataGridView1.RowTemplate.Height);
-                                        Bitmap bitmap = iimg.ToBitmap();
+                                        image.Thumbnail(0, (uint)dataGridView1.RowTemplate.Height);
+                                        Bitmap bitmap = image.ToBitmap();
                                         // Rows.Count - 1 refers to the row added above, because
                                         // nothing else adds rows during this loop.
                                         dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[0].Value = bitmap;
-                                        string OutputFileName;
+                                        string FileDisp;
                                         // Names longer than 20 characters are shortened for
                                         // display. For example, a 30-character name becomes its
                                         // first 20 characters, then "...", then the extension. The
                                         // full path is kept in column 4.
                                         if (finfo.Name.Length > 20)
                                         {
-                                            OutputFileName = finfo.Name.Substring(0, 20) + "..." + Path.GetExtension(finfo.Name);
+                                            FileDisp = finfo.Name.Substring(0, 20) + "..." + Path.GetExtension(finfo.Name);
                                         }
                                         else
                                         {
-                                            OutputFileName = finfo.Name;
+                                            FileDisp = finfo.Name;
                                         }
-                                        dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[1].Value = OutputFileName + Environment.NewLine + m6 + " " + iimg.Format.ToString();
-                                        dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[2].Value = m7 + " " + string.Format("{0:yyyy/MM/dd HH:mm:ss}", finfo.CreationTime) + Environment.NewLine +
-                                            m8 + " " + string.Format("{0:yyyy/MM/dd HH:mm:ss}", finfo.LastWriteTime) + Environment.NewLine + m9 + " " + getFileSize(finfo.Length);
-                                        dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[3].Value = m10 + " " + mt12 + " x " + mt13 + Environment.NewLine +
-                                            m91 + " " + mt14 + "  " + m94 + mt15 + Environment.NewLine + m92 + " " + mt16 + Environment.NewLine + m95 + " " + mt17 + "  " + m93 + " " + mt18;
+                                        dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[1].Value = FileDisp + Environment.NewLine + Msg23 + " " + image.Format.ToString();
+                                        dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[2].Value = Msg24 + " " + string.Format("{0:yyyy/MM/dd HH:mm:ss}", finfo.CreationTime) + Environment.NewLine +
+                                            Msg25 + " " + string.Format("{0:yyyy/MM/dd HH:mm:ss}", finfo.LastWriteTime) + Environment.NewLine + Msg26 + " " + getFileSize(finfo.Length);
+                                        dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[3].Value = Msg27 + " " + imgWidth + " x " + imgHeight + Environment.NewLine +
+                                            Msg101 + " " + imgColorSpace + "  " + Msg104 + imgBitDepth + Environment.NewLine + Msg102 + " " + imgDensity + Environment.NewLine + Msg105 + " " + imgColorType + "  " + Msg103 + " " + imgQuality;
                                         // Column 4 holds the full path. Duplicate detection and
                                         // the preview in dataGridView1_SelectionChanged both read
                                         // it.
                                         dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[4].Value = fileName;
-                                        iimg.Dispose();
                                     }
                                 }
                                 catch (ArgumentException ar)
                                 {
-                                    richTextBox1.Text = richTextBox1.Text + Environment.NewLine + fileName + " " + m11 + Environment.NewLine + ar.Message;
+                                    richTextBox1.Text = richTextBox1.Text + Environment.NewLine + fileName + " " + Msg28 + Environment.NewLine + ar.Message;
                                     dataGridView1.Rows.RemoveAt(dataGridView1.Rows.Count - 1);
                                 }
                                 catch (OutOfMemoryException om)
                                 {
-                                    richTextBox1.Text = richTextBox1.Text + Environment.NewLine + fileName + " " + m11 + Environment.NewLine + om.Message;
+                                    richTextBox1.Text = richTextBox1.Text + Environment.NewLine + fileName + " " + Msg28 + Environment.NewLine + om.Message;
                                     dataGridView1.Rows.RemoveAt(dataGridView1.Rows.Count - 1);
                                 }
                                 catch (Exception ee)
                                 {
-                                    richTextBox1.Text = richTextBox1.Text + Environment.NewLine + fileName + " " + m11 + Environment.NewLine + ee.Message;
+                                    richTextBox1.Text = richTextBox1.Text + Environment.NewLine + fileName + " " + Msg28 + Environment.NewLine + ee.Message;
                                     dataGridView1.Rows.RemoveAt(dataGridView1.Rows.Count - 1);
                                 }
                             }
@@ -708,12 +701,12 @@ namespace Image_to_WebP_and_AVIF_Converter
                             {
                                 // Skipped duplicates are logged by file name only. Failed and
                                 // unsupported files are logged by full path.
-                                richTextBox1.Text = richTextBox1.Text + Environment.NewLine + finfo.Name + " " + m89;
+                                richTextBox1.Text = richTextBox1.Text + Environment.NewLine + finfo.Name + " " + Msg84;
                             }
                         }
                         else
                         {
-                            richTextBox1.Text = richTextBox1.Text + Environment.NewLine + fileName + " " + m90;
+                            richTextBox1.Text = richTextBox1.Text + Environment.NewLine + fileName + " " + Msg91;
                         }
                     }
                 }
@@ -839,46 +832,7 @@ namespace Image_to_WebP_and_AVIF_Converter
                 return;
             }
 
-            var s = Array.IndexOf(Class1.Message, "Msg26");
-            string m07;
-            if (s != -1)
-            {
-                m07 = Class1.Msg_String[s];
-            }
-            else
-            {
-                m07 = "File size :";
-            }
-            s = Array.IndexOf(Class1.Message, "Msg27");
-            string m08;
-            if (s != -1)
-            {
-                m08 = Class1.Msg_String[s];
-            }
-            else
-            {
-                m08 = "Image size :";
-            }
-            s = Array.IndexOf(Class1.Message, "Msg61");
-            string m09;
-            if (s != -1)
-            {
-                m09 = Class1.Msg_String[s];
-            }
-            else
-            {
-                m09 = "File name :";
-            }
-            s = Array.IndexOf(Class1.Message, "Msg106");
-            string m10;
-            if (s != -1)
-            {
-                m10 = Class1.Msg_String[s];
-            }
-            else
-            {
-                m10 = "Please wait a moment...";
-            }
+            int s;
             MagickImage image = null;
             try
             {
