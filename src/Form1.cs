@@ -141,7 +141,7 @@ namespace Image_to_WebP_and_AVIF_Converter
                 else
                 {
                     //サムネイルフォルダがない場合は作る
-                    var dirInfo1 = Directory.CreateDirectory(Class1.LocalAppData + Class1.ThumbnailFolder);
+                    Directory.CreateDirectory(Class1.LocalAppData + Class1.ThumbnailFolder);
                 }
 
 
@@ -150,7 +150,7 @@ namespace Image_to_WebP_and_AVIF_Converter
                 {
                     // CreateDirectory also creates any missing parent folders, and it does nothing
                     // if the folder already exists.
-                    var dirInfo1 = Directory.CreateDirectory(Class1.LocalAppData + Class1.TempFolder);
+                    Directory.CreateDirectory(Class1.LocalAppData + Class1.TempFolder);
                 }
 
 
@@ -158,7 +158,7 @@ namespace Image_to_WebP_and_AVIF_Converter
                 //アプリケーションデータフォルダがない場合は作る
                 if (!Directory.Exists(Class1.Application_Data_Path))
                 {
-                    var dirInfo1 = Directory.CreateDirectory(Class1.Application_Data_Path);
+                    Directory.CreateDirectory(Class1.Application_Data_Path);
                 }
 
                 //設定ファイルの読み込み
@@ -341,7 +341,6 @@ namespace Image_to_WebP_and_AVIF_Converter
                 else
                 {
                     //読み込めない場合はデフォルトで作る
-                    System.Windows.Forms.FolderBrowserDialog folderdir = new System.Windows.Forms.FolderBrowserDialog();
                     //書き込む
                     System.IO.StreamWriter sw = new System.IO.StreamWriter(Class1.Application_Data_Path + "\\" + Class1.IWAconvini, false, System.Text.Encoding.GetEncoding("UTF-8"));
 
@@ -367,7 +366,6 @@ namespace Image_to_WebP_and_AVIF_Converter
                     }
                     else if (System.IO.Directory.Exists(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments)))
                     {
-                        folderdir.SelectedPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments);
                         Class1.Input_folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments);
                         Class1.Output_folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments);
                     }
@@ -658,7 +656,7 @@ namespace Image_to_WebP_and_AVIF_Converter
                 Cursor.Current = Cursors.WaitCursor;    //砂時計を表示
 
                 //変換対象リストに項目を入れていく
-                int FilesSize = 0;
+                int percentage = 0;
                 //コマンドライン引数を取得
                 string[] args = System.Environment.GetCommandLineArgs();
                 if (args.Length > 1)
@@ -679,11 +677,10 @@ namespace Image_to_WebP_and_AVIF_Converter
                                 // The progress value is a percentage of the file arguments. For
                                 // example, with 4 files (args.Length 5), i = 2 gives 2*100/4 = 50,
                                 // and the last file gives 100.
-                                FilesSize = (i * 100) / (args.Length - 1);
-                                toolStripProgressBar1.Value = FilesSize;
+                                percentage = (i * 100) / (args.Length - 1);
+                                toolStripProgressBar1.Value = percentage;
 
                                 //コントロールを再描処理する
-                                this.statusStrip1.Refresh();
                                 // The status strip is refreshed by hand because this loop runs on
                                 // the UI thread, and the form would not repaint until the load
                                 // finishes.
@@ -691,9 +688,6 @@ namespace Image_to_WebP_and_AVIF_Converter
 
                                 //リストに入っているかどうか
                                 DataGridViewRow dgr = System.Linq.Enumerable.ToList(dataGridView1.Rows.Cast<DataGridViewRow>()).Find(row => Convert.ToString(row.Cells[4].Value) == fileName);
-
-                                // maxRow is computed but not used below.
-                                int maxRow = dgr == null ? 0 : dgr.Index;
 
                                 if (dgr == null)
                                 {
@@ -710,8 +704,6 @@ namespace Image_to_WebP_and_AVIF_Converter
                                             // dimensions.
                                             image.AutoOrient();
 
-                                            //画像形式			
-                                            string format = image.Format.ToString();
 
                                             //解像度
                                             uint width = image.Width;
@@ -744,9 +736,9 @@ namespace Image_to_WebP_and_AVIF_Converter
                                             // A width of 0 keeps the aspect ratio, so the
                                             // thumbnail is scaled to the grid's row height.
                                             image.Thumbnail(0, (uint)dataGridView1.RowTemplate.Height);
-                                            Bitmap magic = image.ToBitmap();
+                                            Bitmap thumbnail = image.ToBitmap();
 
-                                            dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[0].Value = magic;
+                                            dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[0].Value = thumbnail;
 
                                             //名前
                                             string filename;
@@ -774,10 +766,6 @@ namespace Image_to_WebP_and_AVIF_Converter
 
                                             //ファイルパスを保存
                                             dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[4].Value = fileName;
-
-                                            // The using block already disposes the image, so this
-                                            // explicit call is redundant.
-                                            image.Dispose();
                                         }
                                     }
                                     catch (ArgumentException ex)
