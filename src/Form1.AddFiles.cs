@@ -139,7 +139,6 @@ namespace Image_to_WebP_and_AVIF_Converter
                             //No D&Dの場合  ドラッグドロップではドロップの際に判定している
                             //対象リストにファイルが無い場合に、変換対象リストに同じファイルが存在しない場合だけ追加する
                             var matchedRow = dataGridView1.Rows.Cast<DataGridViewRow>().ToList().Find(row => Convert.ToString(row.Cells[4].Value) == file);
-                            int RowIndex = (matchedRow != null) ? matchedRow.Index : 0;
                             if (matchedRow == null)
                             {
                                 try
@@ -149,22 +148,17 @@ namespace Image_to_WebP_and_AVIF_Converter
                                     // row, so a file that fails to load leaves no partial row
                                     // behind.
                                     dataGridView1.Rows.Add();
-                                    MagickReadSettings readSettings = new() { Density = new Density(72) };
-                                    // The image is read with default settings. readSettings above
-                                    // is not passed to the constructor, so its Density has no
-                                    // effect on this read.
                                     using var image = new MagickImage(file);
                                     // AutoOrient runs before Width and Height are read, so the
                                     // sizes shown reflect the EXIF-rotated image. A portrait photo
                                     // stored sideways therefore reports, for example, 3000 x 4000
                                     // rather than 4000 x 3000.
                                     image.AutoOrient();
-                                    string imgFormat = image.Format.ToString();
                                     string imgWidth = image.Width.ToString();
                                     string imgHeight = image.Height.ToString();
                                     string imgColorSpace = image.ColorSpace.ToString();
                                     string imgBitDepth = image.Depth.ToString();
-                                    string imgRaster = image.Density.ToString();
+                                    string imgDensity = image.Density.ToString();
                                     string imgColorType = image.ColorType.ToString();
                                     // The source quality is captured before it is overwritten, so
                                     // the row shows the file's own value, not the 70.
@@ -174,7 +168,7 @@ namespace Image_to_WebP_and_AVIF_Converter
                                     // fitting the row height. A 4000 x 3000 image with a 60-pixel
                                     // row becomes 80 x 60.
                                     image.Thumbnail(0, (uint)dataGridView1.RowTemplate.Height);
-                                    Bitmap thumbNail = (Bitmap)image.ToBitmap();
+                                    Bitmap thumbNail = image.ToBitmap();
                                     dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[0].Value = thumbNail;
                                     String FileDisp;
                                     // Names longer than 20 characters are cut to their first 20
@@ -200,13 +194,12 @@ namespace Image_to_WebP_and_AVIF_Converter
                                     dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[3].Value =
                                                                                                     Msg27 + " " + imgWidth + " x " + imgHeight + Environment.NewLine +
                                                                                                     Msg101 + " " + imgColorSpace + "  " + Msg104 + imgBitDepth + Environment.NewLine +
-                                                                                                    Msg102 + " " + imgRaster + Environment.NewLine +
+                                                                                                    Msg102 + " " + imgDensity + Environment.NewLine +
                                                                                                     Msg105 + " " + imgColorType + "  " + Msg103 + " " + imgQuality;
                                     // Column 4 holds the full path. It is the key for the
                                     // duplicate check and has to stay the last cell filled, after
                                     // everything that can throw.
                                     dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[4].Value = file;
-                                    image.Dispose();
                                 }
                                 catch (System.ArgumentException ex)
                                 {
@@ -381,7 +374,6 @@ namespace Image_to_WebP_and_AVIF_Converter
                         //No D&Dの場合  ドラッグドロップではドロップの際に判定している
                         //対象リストにファイルが無い場合に、変換対象リストに同じファイルが存在しない場合だけ追加する
                         var matchedRow = dataGridView1.Rows.Cast<DataGridViewRow>().ToList().Find(row => Convert.ToString(row.Cells[4].Value) == file);
-                        int RowIndex = (matchedRow != null) ? matchedRow.Index : 0;
                         if (matchedRow == null)
                         {
                             try
@@ -389,17 +381,16 @@ namespace Image_to_WebP_and_AVIF_Converter
                                 dataGridView1.Rows.Add();
                                 using var image = new MagickImage(file);
                                 image.AutoOrient();
-                                string imgFormat = image.Format.ToString();
                                 string imgWidth = image.Width.ToString();
                                 string imgHeight = image.Height.ToString();
                                 string imgColorSpace = image.ColorSpace.ToString();
                                 string imgBitDepth = image.Depth.ToString();
-                                string imgRaster = image.Density.ToString();
+                                string imgDensity = image.Density.ToString();
                                 string imgColorType = image.ColorType.ToString();
                                 string imgQuality = image.Quality.ToString();
                                 image.Quality = 70;
                                 image.Thumbnail(0, (uint)dataGridView1.RowTemplate.Height);
-                                Bitmap thumbNail = (Bitmap)image.ToBitmap();
+                                Bitmap thumbNail = image.ToBitmap();
                                 dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[0].Value = thumbNail;
                                 String FileDisp;
                                 if (fileInfo.Name.Length > 20)
@@ -417,10 +408,9 @@ namespace Image_to_WebP_and_AVIF_Converter
                                 dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[3].Value =
                                                                                                 Msg27 + " " + imgWidth + " x " + imgHeight + Environment.NewLine +
                                                                                                 Msg101 + " " + imgColorSpace + "  " + Msg104 + imgBitDepth + Environment.NewLine +
-                                                                                                Msg102 + " " + imgRaster + Environment.NewLine +
+                                                                                                Msg102 + " " + imgDensity + Environment.NewLine +
                                                                                                 Msg105 + " " + imgColorType + "  " + Msg103 + " " + imgQuality;
                                 dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[4].Value = file;
-                                image.Dispose();
                             }
                             catch (System.ArgumentException ex)
                             {
