@@ -34,7 +34,7 @@ namespace Image_to_WebP_and_AVIF_Converter
         private void Form9_Load(object sender, EventArgs e)
         {
             String myFolderPath;
-            TreeNode trdNode = new TreeNode();
+            TreeNode trdNode;
 
             try
             {
@@ -76,7 +76,6 @@ namespace Image_to_WebP_and_AVIF_Converter
                 myFolderPath = System.Environment.GetFolderPath
                              (System.Environment.SpecialFolder.MyDocuments);
 
-                trdNode = new TreeNode(myFolderPath);
                 if (Directory.Exists(myFolderPath))
                 {
                     trdNode = new TreeNode(myFolderPath);
@@ -92,7 +91,6 @@ namespace Image_to_WebP_and_AVIF_Converter
                 myFolderPath = System.Environment.GetFolderPath
                              (System.Environment.SpecialFolder.MyVideos);
 
-                trdNode = new TreeNode(myFolderPath);
                 if (Directory.Exists(myFolderPath))
                 {
                     trdNode = new TreeNode(myFolderPath);
@@ -108,7 +106,6 @@ namespace Image_to_WebP_and_AVIF_Converter
                 myFolderPath = System.Environment.GetFolderPath
                              (System.Environment.SpecialFolder.MyMusic);
 
-                trdNode = new TreeNode(myFolderPath);
                 if (Directory.Exists(myFolderPath))
                 {
                     trdNode = new TreeNode(myFolderPath);
@@ -285,8 +282,7 @@ namespace Image_to_WebP_and_AVIF_Converter
                         }
                         catch (Exception err)
                         {
-                            String StatusErrorMessage = err.Message.ToString();
-                            this.toolStripStatusLabel1.Text = StatusErrorMessage;
+                            this.toolStripStatusLabel1.Text = err.Message;
                         }
                     }
                 }
@@ -339,28 +335,6 @@ namespace Image_to_WebP_and_AVIF_Converter
             else
             {
                 Errors = "Error";
-            }
-
-            string Filesize;
-            result = Array.IndexOf(Class1.Message, "Msg26");
-            if (result != -1)
-            {
-                Filesize = Class1.Msg_String[result];
-            }
-            else
-            {
-                Filesize = "File size :";
-            }
-
-            string Imagesize;
-            result = Array.IndexOf(Class1.Message, "Msg27");
-            if (result != -1)
-            {
-                Imagesize = Class1.Msg_String[result];
-            }
-            else
-            {
-                Imagesize = "Image size :";
             }
 
             string Numberofimages;
@@ -487,7 +461,7 @@ namespace Image_to_WebP_and_AVIF_Converter
 
                 DirectoryInfo inf = new DirectoryInfo(e.Node.FullPath);
 
-                ListViewItem lst = new ListViewItem();
+                ListViewItem lst;
                 List<ListViewItem> items = new List<ListViewItem> { };
                 Form10 form10 = new Form10();
                 bool wait_visible = false;
@@ -541,7 +515,6 @@ namespace Image_to_WebP_and_AVIF_Converter
                                 // leading dot, for example ".PNG".
                                 if (Class1.ImageExtensions.Contains(Path.GetExtension(fi.Name).ToUpperInvariant()))
                                 {
-                                    FileInfo finfo = new FileInfo(fi.FullName);
                                     int fileIndex = 0;
 
                                     // Starts each item on its type icon. The index must match the
@@ -1061,18 +1034,18 @@ namespace Image_to_WebP_and_AVIF_Converter
                             image2.Thumbnail((uint)width, (uint)height);
 
                             // Create new image that has the correct size
-                            using (var albumArt = new MagickImage(MagickColors.White, (uint)imageList2.ImageSize.Width, (uint)imageList2.ImageSize.Height))
+                            using (var thumbnail = new MagickImage(MagickColors.White, (uint)imageList2.ImageSize.Width, (uint)imageList2.ImageSize.Height))
                             {
-                                albumArt.BorderColor = MagickColors.Black;
+                                thumbnail.BorderColor = MagickColors.Black;
 
                                 // Border(1) adds one pixel per side, so the canvas grows by 2 in
                                 // each dimension beyond the cell size.
-                                albumArt.Border(1); // Border size is optional. It's not needed if the background color is the same as the surface color.
+                                thumbnail.Border(1); // Border size is optional. It's not needed if the background color is the same as the surface color.
 
                                 // Composite the image in the background
-                                albumArt.Composite(image2, Gravity.Center, CompositeOperator.Over);
+                                thumbnail.Composite(image2, Gravity.Center, CompositeOperator.Over);
 
-                                imageList2.Images.Add(albumArt.ToBitmap());
+                                imageList2.Images.Add(thumbnail.ToBitmap());
 
                                 // Class1.Thumbnail_Path and Thumbnail_FileName are parallel
                                 // arrays: the same index holds the source path and its cached PNG
@@ -1086,7 +1059,7 @@ namespace Image_to_WebP_and_AVIF_Converter
                                     // cache files.
                                     Class1.Thumbnail_Count = Class1.Thumbnail_Count + 1;
                                     // Magick writes the file itself, so the path is built with Path.Combine.
-                                    albumArt.Write(Path.Combine(Path.GetFullPath(Class1.LocalAppData + Class1.ThumbnailFolder), Path.GetFileNameWithoutExtension(listView2.SelectedItems[0].SubItems[1].Text) + Class1.Thumbnail_Count.ToString() + ".png"));
+                                    thumbnail.Write(Path.Combine(Path.GetFullPath(Class1.LocalAppData + Class1.ThumbnailFolder), Path.GetFileNameWithoutExtension(listView2.SelectedItems[0].SubItems[1].Text) + Class1.Thumbnail_Count.ToString() + ".png"));
                                     listView2.Items[listView2.SelectedItems[0].Index].ImageIndex = imageList2.Images.Count - 1;
 
                                     // Both arrays are grown together by 100 slots past the
@@ -1231,7 +1204,7 @@ namespace Image_to_WebP_and_AVIF_Converter
                 Stopwatch stopWatch = new Stopwatch();
                 stopWatch.Start();
 
-                // ②処理時間を計測【分岐・ループの処理】
+                // 処理時間を計測【分岐・ループの処理】
                 int i;
                 for (i = ListItemsNum; i < listView2.Items.Count; i++)
                 {
@@ -1306,22 +1279,22 @@ namespace Image_to_WebP_and_AVIF_Converter
                                         image.Thumbnail((uint)width, (uint)height);
 
                                         // Create new image that has the correct size
-                                        using (var albumArt = new MagickImage(MagickColors.White, (uint)imageList2.ImageSize.Width, (uint)imageList2.ImageSize.Height))
+                                        using (var thumbnail = new MagickImage(MagickColors.White, (uint)imageList2.ImageSize.Width, (uint)imageList2.ImageSize.Height))
                                         {
 
-                                            albumArt.BorderColor = MagickColors.Black;
-                                            albumArt.Border(1); // Border size is optional. It's not needed if the background color is the same as the surface color.
+                                            thumbnail.BorderColor = MagickColors.Black;
+                                            thumbnail.Border(1); // Border size is optional. It's not needed if the background color is the same as the surface color.
 
                                             // Composite the image in the background
-                                            albumArt.Composite(image, Gravity.Center, CompositeOperator.Over);
-                                            imageList2.Images.Add(albumArt.ToBitmap());
+                                            thumbnail.Composite(image, Gravity.Center, CompositeOperator.Over);
+                                            imageList2.Images.Add(thumbnail.ToBitmap());
 
                                             result = Array.IndexOf(Class1.Thumbnail_Path, listView2.Items[i].SubItems[1].Text);
                                             if (result == -1)
                                             {
                                                 Class1.Thumbnail_Count = Class1.Thumbnail_Count + 1;
                                                 // Magick writes the file itself, so the path is built with Path.Combine.
-                                                albumArt.Write(Path.Combine(Path.GetFullPath(Class1.LocalAppData + Class1.ThumbnailFolder), Path.GetFileNameWithoutExtension(listView2.Items[i].SubItems[1].Text) + Class1.Thumbnail_Count.ToString() + ".png"));
+                                                thumbnail.Write(Path.Combine(Path.GetFullPath(Class1.LocalAppData + Class1.ThumbnailFolder), Path.GetFileNameWithoutExtension(listView2.Items[i].SubItems[1].Text) + Class1.Thumbnail_Count.ToString() + ".png"));
                                                 listView2.Items[i].ImageIndex = imageList2.Images.Count - 1;
 
                                                 if (Class1.Thumbnail_Count >= Class1.Thumbnail_FileName.Length)
@@ -1612,7 +1585,6 @@ namespace Image_to_WebP_and_AVIF_Converter
                 }
                 else
                 {
-                    result = 0;
 
                     String parent = "";
 
@@ -1646,10 +1618,10 @@ namespace Image_to_WebP_and_AVIF_Converter
                                     // items, the form itself and column headers are not controls,
                                     // so they go into the parallel name/property/value arrays for
                                     // the passes below.
-                                    Control[] txtCmb = this.Controls.Find(txt1[0], true);
-                                    if (txtCmb.Length > 0)
+                                    Control[] found = this.Controls.Find(txt1[0], true);
+                                    if (found.Length > 0)
                                     {
-                                        txtCmb[0].Text = line[1].Trim();
+                                        found[0].Text = line[1].Trim();
                                     }
                                     else
                                     {
