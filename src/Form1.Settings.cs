@@ -16,13 +16,13 @@ namespace Image_to_WebP_and_AVIF_Converter
                     sw.WriteLine("Language," + Class1.Language);
                     sw.WriteLine("Input_folder," + Class1.Input_folder);
                     sw.WriteLine("Output_folder," + Class1.Output_folder);
-                    sw.WriteLine("AlternativeColor," + Class1.AlternativeColor.ToString());
+                    sw.WriteLine("AlternativeColor," + Class1.AlternativeColor);
                     sw.WriteLine("Image_viewer," + Class1.Image_viewer.ToString());
                     sw.WriteLine("Open_output_folder," + Class1.Open_output_folder.ToString());
                     sw.WriteLine("Clear_target_list," + Class1.Clear_target_list.ToString());
                     sw.WriteLine("Input_folder_rewrite," + Class1.Input_folder_rewrite.ToString());
                     sw.WriteLine("Output_folder_rewrite," + Class1.Output_folder_rewrite.ToString());
-                    sw.WriteLine("Output_resize," + Class1.Output_resize.ToString());
+                    sw.WriteLine("Output_resize," + Class1.Output_resize);
                     // The "0" format writes the sizes as whole numbers with no decimals or group
                     // separators.
                     sw.WriteLine("Output_width_size," + Class1.Output_width_size.ToString("0"));
